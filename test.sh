@@ -1,0 +1,16 @@
+#!/usr/bin/env bash
+# Builds everything, then runs every test under Mono; ends with "N passed, N failed".
+set -o pipefail
+cd "$(dirname "$0")"
+dotnet build Backend.sln -nologo -v q -clp:ErrorsOnly || exit 1
+runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+out=$(mktemp)
+MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Tests.dll -noappdomain 2>&1 | tee "$out"
+rc=${PIPESTATUS[0]}
+line=$(grep -E 'Total: [0-9]+' "$out" | tail -1)
+total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line"); errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
+failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line"); skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
+rm -f "$out"
+[ -n "$total" ] || { echo "0 passed, 1 failed"; exit 1; }
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
+[ "$rc" -eq 0 ] && [ "$((failed + errors))" -eq 0 ]
