@@ -180,6 +180,7 @@ namespace LorleFen.Spotlight.Reporting
             var xmlGraphs = from series in vcNode.Descendants(dataNS + "Series") select series;
             var xmlSerie = from s in vcNode.Descendants(dataNS + "Serie") select s;
 
+            this.waitsDataList.Clear();
             int graphIndex = 0;
             int GraphCount = xmlSerie.Count();
 

@@ -154,8 +154,7 @@ namespace LorleFen.Spotlight.Reporting
         }
 
         /// <summary>
-        /// Each loader re-reads and re-parses the input file on its own and appends to its list.
-        /// Nothing here clears the lists first.
+        /// Each loader re-reads and re-parses the input file on its own and refills its list.
         /// </summary>
         public override void GenerateReports()
         {
@@ -198,6 +197,7 @@ namespace LorleFen.Spotlight.Reporting
             var Serie = from s in Series.Descendants(ns + "Serie") select s;
             // The queries are deferred. Serie.Count() runs the whole chain once to get the total,
             // and the foreach runs it again.
+            IOServiceTimesDataList.Clear();
             int completed = 0;
             int total = Serie.Count();
 
@@ -234,6 +234,7 @@ namespace LorleFen.Spotlight.Reporting
             var metric = from metrics in parent.Descendants(ns + "Metric") where metrics.Attribute("Name").Value == "Wait type" select metrics;
             var Series = from series in metric.Descendants(ns + "Series") select series;
             var Serie = from s in Series.Descendants(ns + "Serie") select s;
+            IOLatencyTimesDataList.Clear();
             int completed = 0;
             int total = Serie.Count();
 
@@ -265,6 +266,7 @@ namespace LorleFen.Spotlight.Reporting
             var metric = from metrics in parent.Descendants(ns + "Metric") where metrics.Attribute("Name").Value == "Function" select metrics;
             var Series = from series in metric.Descendants(ns + "Series") select series;
             var Serie = from s in Series.Descendants(ns + "Serie") select s;
+            IOThroughputTransferRatesDataList.Clear();
             int completed = 0;
             int total = Serie.Count();
 
@@ -295,6 +297,7 @@ namespace LorleFen.Spotlight.Reporting
             var metric = from metrics in parent.Descendants(ns + "Metric") where metrics.Attribute("Name").Value == "Wait type" select metrics;
             var Series = from series in metric.Descendants(ns + "Series") select series;
             var Serie = from s in Series.Descendants(ns + "Serie") select s;
+            IOTotalServiceTimesDataList.Clear();
             int completed = 0;
             int total = Serie.Count();
 
@@ -366,8 +369,8 @@ namespace LorleFen.Spotlight.Reporting
                 default:
                     if (orderedlist.Count() > 0)
                     {
-                        // count is decremented inside the condition below on each pass. Together
-                        // with i, it decides when the list is closed with "]" and the loop stops.
+                        // Together with i, count decides when the list is closed with "]" and the
+                        // loop stops.
                         decimal count = currentFilter.TopNCount;
                         string tmpS2 = "{" + SeriesName + "} in [";
                         sb.Append(tmpS2);
@@ -378,7 +381,7 @@ namespace LorleFen.Spotlight.Reporting
                             i++;
                             // orderedlist is a deferred query, so each Count() here regroups and
                             // re-sorts the whole data list.
-                            if (i < orderedlist.Count() && i <= --count)
+                            if (i < orderedlist.Count() && i < count)
                                 sb.Append(",");
                             else
                             {

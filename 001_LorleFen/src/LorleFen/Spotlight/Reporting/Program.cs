@@ -1,0 +1,9 @@
+namespace LorleFen.Spotlight.Reporting
+{
+    static class Program
+    {
+        static void Main(string[] args)
+        {
+        }
+    }
+}
