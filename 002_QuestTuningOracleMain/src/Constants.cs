@@ -26,7 +26,7 @@ namespace Quest.Tuning.Oracle.Main
 
     public enum TMainUIActions
     {
-        Main_CloseAllTab = 0,
+        Main_Closing = 0,
         Main_UpdateCSSetting = 1
     }
 }

@@ -1,3 +1,4 @@
+using CollectUserStatistics = Quest.Tuning.Common.Business.CollectUserStatistics;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -155,7 +156,7 @@ namespace Quest.Tuning.Oracle.Main
       NotifyOptIn();
 
       TQPIProcessor.HookDelegate();
-      TSingleton.Instance.InitSingleton(this.Handle, TDatabaseType.Oracle);
+      TSingleton.Instance.InitSingleton(this.Handle, TDatabaseType.dbOracle);
       if (TParaComm.Instance.PerformCheckForUpdatesAtStartup)
       {
         ucMainAllModules1.CreateCheckForUpdatesThread();

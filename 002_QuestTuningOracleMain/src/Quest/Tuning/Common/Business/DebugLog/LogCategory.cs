@@ -1,0 +1,10 @@
+namespace Quest.Tuning.Common.Business.DebugLog
+{
+  public enum LogCategory
+  {
+    Appl,
+    OptimizerUI,
+    Layout,
+    Debug
+  }
+}

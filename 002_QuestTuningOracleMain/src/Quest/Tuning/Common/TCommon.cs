@@ -1,0 +1,184 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace Quest.Tuning.Common
+{
+  public enum TDatabaseType
+  {
+    dbOracle
+  }
+
+  public enum TApplicationType
+  {
+    Oracle
+  }
+
+  public delegate void delegate_General();
+
+  /// <summary>
+  /// Holds the main form, so work started on another thread can reach the UI thread.
+  /// </summary>
+  public static class MainChildForm
+  {
+    public static Form Form;
+  }
+
+  /// <summary>
+  /// Values and paths shared by every module.
+  /// </summary>
+  public static class TCommon
+  {
+    public const string SQLOPTIMIZER = "SQL Optimizer";
+
+    public static Font DefaultFont = new Font("Tahoma", 8.25F);
+
+    public static TDatabaseType DatabaseType;
+
+    private static string ApplicationPath
+    {
+      get { return Path.GetDirectoryName(typeof(TCommon).Assembly.Location); }
+    }
+
+    public static bool NetFrameworkVersionIsQualified()
+    {
+      return Environment.Version.Major >= 4;
+    }
+
+    /// <summary>
+    /// The version file that the build ships beside the program.
+    /// </summary>
+    public static string GetSideBySideVersionFilename()
+    {
+      return Path.Combine(ApplicationPath, "SideBySideVersion.txt");
+    }
+
+    /// <summary>
+    /// The per-user data folder, created on first use.
+    /// </summary>
+    public static string GetApplicationData()
+    {
+      string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Quest", "Tuning", "Oracle");
+      Directory.CreateDirectory(path);
+      return path;
+    }
+
+    public static Icon GetProductIcon()
+    {
+      using (Stream stream = typeof(TCommon).Assembly.GetManifestResourceStream("Quest.Tuning.Common.Product.ico"))
+        return new Icon(stream);
+    }
+
+    public static TApplicationType GetApplicationType()
+    {
+      return TApplicationType.Oracle;
+    }
+  }
+
+  public static class TWin32API
+  {
+    /// <summary>
+    /// Brings the window of this process with the given handle to the front.
+    /// </summary>
+    public static void ForceForegroundWindow(IntPtr hWnd)
+    {
+      Form form = Control.FromHandle(hWnd) as Form;
+      if (form != null)
+      {
+        if (form.WindowState == FormWindowState.Minimized)
+          form.WindowState = FormWindowState.Normal;
+        form.BringToFront();
+        form.Activate();
+      }
+    }
+  }
+
+  public static class UnmanagedCode
+  {
+    private const int FEATURE_DISABLE_NAVIGATION_SOUNDS = 21;
+    private const int SET_FEATURE_ON_PROCESS = 2;
+
+    [System.Runtime.InteropServices.DllImport("urlmon.dll")]
+    private static extern int CoInternetSetFeatureEnabled(int aFeature, int aFlags, bool aEnable);
+
+    /// <summary>
+    /// Silences the click sound of embedded browser navigation. Only Windows has that sound.
+    /// </summary>
+    public static void disableSound()
+    {
+      if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+        CoInternetSetFeatureEnabled(FEATURE_DISABLE_NAVIGATION_SOUNDS, SET_FEATURE_ON_PROCESS, true);
+    }
+  }
+
+  /// <summary>
+  /// Makes the chosen UI culture the one every thread starts with, so forms built on other
+  /// threads (the splash) use the same language.
+  /// </summary>
+  public static class ComponentLocalization
+  {
+    public static void InitBeforeSetUICulture()
+    {
+      System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = null;
+    }
+
+    public static void InitAfterSetUICulture()
+    {
+      System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+    }
+  }
+
+  /// <summary>
+  /// A topic's value is its help context id.
+  /// </summary>
+  public enum HelpTopics
+  {
+    ImpactManager171 = 450171
+  }
+
+  public static class THelpFile
+  {
+    public static string GetHelpId(HelpTopics aTopic)
+    {
+      return ((int)aTopic).ToString();
+    }
+  }
+
+  /// <summary>
+  /// Keeps a form's bounds and state under RegistryKey.
+  /// </summary>
+  public class PersistWindowFormLayout : System.ComponentModel.Component, System.ComponentModel.ISupportInitialize
+  {
+    public Form ParentForm { get; set; }
+    public string RegistryKey { get; set; }
+
+    public void BeginInit() { }
+    public void EndInit() { }
+  }
+
+  /// <summary>
+  /// SQL text box with the common edit popup.
+  /// </summary>
+  public class SQLTextEditorCtrl : TextBox
+  {
+    public SQLTextEditorCtrl()
+    {
+      Multiline = true;
+    }
+
+    public void AttachCommonPopup(bool aAttach)
+    {
+      if (!aAttach)
+      {
+        ContextMenuStrip = null;
+        return;
+      }
+      ContextMenuStrip = new ContextMenuStrip();
+      ContextMenuStrip.Items.Add("Cut", null, (s, e) => Cut());
+      ContextMenuStrip.Items.Add("Copy", null, (s, e) => Copy());
+      ContextMenuStrip.Items.Add("Paste", null, (s, e) => Paste());
+      ContextMenuStrip.Items.Add("Select All", null, (s, e) => SelectAll());
+    }
+  }
+}

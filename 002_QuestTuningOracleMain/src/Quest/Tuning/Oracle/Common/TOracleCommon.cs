@@ -1,0 +1,73 @@
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Quest.Tuning.Common.Business;
+using Quest.Tuning.Common.Business.DebugLog;
+using Quest.Tuning.Common.Business.Integration;
+using Quest.Tuning.Common.DebugLog;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+
+namespace Quest.Tuning.Oracle.Common
+{
+  public static class TOracleCommon
+  {
+    /// <summary>
+    /// The product name from the program's assembly, followed by its version when asked.
+    /// </summary>
+    public static string GetApplicationNameForDisplay(bool aWithVersion)
+    {
+      string name = typeof(TOracleCommon).Assembly.GetCustomAttribute<AssemblyProductAttribute>().Product;
+      return aWithVersion ? name + " " + TBaseCommon.GetProductVersionWithoutBuildNumber() : name;
+    }
+
+    /// <summary>
+    /// The licence line, its colour and the version for the splash and About windows. aIsExpiry
+    /// tells whether the line is to be shown.
+    /// </summary>
+    public static void OracleLicenseInfo(bool aSplash, ref string aLicenseText, ref Color aColor, ref string aVersion, ref bool aIsExpiry)
+    {
+      LicenseInfo license = TConnectionManager.LaunchAppLicenseInfo;
+      aVersion = "Version " + TBaseCommon.GetProductVersion();
+      aLicenseText = license.Description;
+      aColor = license.IsValid ? Color.Black : Color.Red;
+      aIsExpiry = !license.IsValid;
+    }
+
+    public static void ShowOracleHelpTopic(IWin32Window aOwner, int aHelpId)
+    {
+      TLogMessage.SendLog(LogCategory.Appl, "Help topic {0} asked for", aHelpId);
+    }
+
+    public static bool IsStandaloneLaunch()
+    {
+      return TSingleton.Instance.IsStandaloneLaunch();
+    }
+  }
+
+  /// <summary>
+  /// Identifiers the usage statistics are reported under.
+  /// </summary>
+  public class TUsageStatisticsCommon
+  {
+    private static string NameGuid(string aName)
+    {
+      using (var md5 = System.Security.Cryptography.MD5.Create())
+        return new System.Guid(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(aName))).ToString();
+    }
+
+    public static string GetProductGuid()
+    {
+      return NameGuid(TOracleCommon.GetApplicationNameForDisplay(false));
+    }
+
+    public static string GetSubProductGuid(string aTinyVersion)
+    {
+      return NameGuid(TOracleCommon.GetApplicationNameForDisplay(false) + " " + aTinyVersion);
+    }
+
+    public static string GetLicenseTypeForTier()
+    {
+      return TConnectionManager.LaunchAppLicenseInfo.LicenseType;
+    }
+  }
+}

@@ -1,0 +1,61 @@
+// Stand-in for the database connection layer: there is no Oracle client here, so no profile,
+// session or database version is ever recorded.
+using System;
+using System.Collections.Generic;
+
+namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
+{
+  public class ModuleVersionPair
+  {
+    public string Module = string.Empty;
+    public string Version = string.Empty;
+  }
+
+  public static class TConnectionManager
+  {
+    public static IntPtr MainHandle;
+    public static string LanguageName_ForApplication;
+
+    /// <summary>
+    /// Database versions met per module, with how often.
+    /// </summary>
+    public static Dictionary<ModuleVersionPair, int> ModuleDBVerUsage = new Dictionary<ModuleVersionPair, int>();
+
+    /// <summary>
+    /// The Oracle home of this machine, for the support bundle.
+    /// </summary>
+    public static string OracleHome;
+
+    private static LicenseInfo FLaunchAppLicenseInfo;
+
+    public static LicenseInfo LaunchAppLicenseInfo
+    {
+      get { return FLaunchAppLicenseInfo ?? (FLaunchAppLicenseInfo = LicenseInfo.Find()); }
+    }
+
+    /// <summary>
+    /// A dispatcher job may start only with a connection profile at hand.
+    /// </summary>
+    public static bool FormCheckProfile()
+    {
+      return false;
+    }
+
+    public static void ReloadConnectionProfile()
+    {
+    }
+
+    public static void GetSupportBundleOracleHomeInfo()
+    {
+      OracleHome = Environment.GetEnvironmentVariable("ORACLE_HOME") ?? string.Empty;
+    }
+
+    public static void AssignWindowHandle()
+    {
+    }
+
+    public static void FreeConnectionForApplicationExit()
+    {
+    }
+  }
+}

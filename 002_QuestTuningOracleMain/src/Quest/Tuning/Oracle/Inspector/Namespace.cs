@@ -1,0 +1,3 @@
+namespace Quest.Tuning.Oracle.Inspector
+{
+}
