@@ -19,7 +19,7 @@ namespace Tests.Part002
     /// Part 002's start, main window and controller jobs. They share the registry settings and the
     /// controllers' registration, so they stay in one class, which xunit runs one test at a time.
     /// </summary>
-    public class StartTests
+    public class StartTests : IDisposable
     {
         static readonly Type Program = typeof(frmMain).Assembly.GetType("Quest.Tuning.Oracle.Main.Program");
 
@@ -39,6 +39,14 @@ namespace Tests.Part002
             for (int i = 0; i < nameValues.Length; i += 2)
                 TParaBase.SetKeyValue(TParaBase.regHKCUParameter, nameValues[i], nameValues[i + 1]);
             TParaComm.InitializeTParam();
+        }
+
+        /// <summary>
+        /// Leaves the settings as on a first start, so no test's values stay for the program.
+        /// </summary>
+        public void Dispose()
+        {
+            FirstStart();
         }
 
         static void PumpUntil(Func<bool> done)
