@@ -1,6 +1,6 @@
 // Stand-in for the Crystal Reports engine: a plain replacement written for this project, not the
-// vendor's library. A report definition is plain XML (Report, Parameter, Section, Text and
-// Subreport elements); a report keeps the rows bound to it and applies the one record selection
+// vendor's library. A report definition is plain XML (Report, Parameter, Section, Text, Field
+// and Subreport elements); a report keeps the rows bound to it and applies the one record selection
 // formula form {Table.Field} in ["a","b"], where Table is the bound type's full name with dots as
 // underscores.
 using System;
@@ -173,6 +173,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             {
                 case "Text": return new TextObject(definition);
                 case "Subreport": return new SubreportObject(definition);
+                case "Field": return new FieldObject(definition);
                 default: return null;
             }
         }
@@ -192,6 +193,22 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public string Text { get; set; }
         public bool OnlyWhenNoData { get; private set; }
+    }
+
+    /// <summary>
+    /// Shows the value of the report parameter it names, after its label.
+    /// </summary>
+    public class FieldObject : ReportObject
+    {
+        internal FieldObject(XElement definition)
+        {
+            Name = (string)definition.Attribute("Name");
+            ParameterName = (string)definition.Attribute("Parameter");
+            Label = definition.Value;
+        }
+
+        public string ParameterName { get; private set; }
+        public string Label { get; private set; }
     }
 
     public class SubreportObject : ReportObject

@@ -54,6 +54,8 @@ namespace CrystalDecisions.Windows.Forms
                     {
                         if (reportObject is TextObject text)
                             page.Controls.Add(new Label { Text = text.Text, AutoSize = true, Font = new Font(Font, FontStyle.Bold) });
+                        else if (reportObject is FieldObject field)
+                            page.Controls.Add(new Label { Text = field.Label + " " + reportSource.DataDefinition.ParameterFields[field.ParameterName].CurrentValue, AutoSize = true });
                         else if (reportObject is SubreportObject subreport)
                             page.Controls.Add(CreateSubreportView(subreport));
                     }
@@ -65,7 +67,7 @@ namespace CrystalDecisions.Windows.Forms
         Control CreateSubreportView(SubreportObject subreport)
         {
             var rows = subreport.Subreport.SelectedRows.ToList();
-            var box = new GroupBox { Text = subreport.SubreportName, Width = Math.Max(600, page.ClientSize.Width - 30), Height = rows.Count == 0 ? 90 : 260 };
+            var box = new GroupBox { Text = subreport.SubreportName, Width = Math.Max(600, page.ClientSize.Width - 30), Height = 90 + Math.Min(rows.Count, 8) * 24 };
             var labels = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
             foreach (TextObject text in subreport.Subreport.ReportDefinition.ReportObjects.OfType<TextObject>())
                 if (!text.OnlyWhenNoData || rows.Count == 0)
