@@ -19,6 +19,7 @@ namespace Tests.Part002
     /// Part 002's start, main window and controller jobs. They share the registry settings and the
     /// controllers' registration, so they stay in one class, which xunit runs one test at a time.
     /// </summary>
+    [Collection("Part002")]
     public class StartTests : IDisposable
     {
         static readonly Type Program = typeof(frmMain).Assembly.GetType("Quest.Tuning.Oracle.Main.Program");

@@ -74,6 +74,16 @@ namespace Quest.Tuning.Common
     {
       return TApplicationType.Oracle;
     }
+
+    /// <summary>
+    /// Lays out the control's nested controls first, then the control itself.
+    /// </summary>
+    public static void ForcePerformLayout(Control aControl)
+    {
+      foreach (Control child in aControl.Controls)
+        ForcePerformLayout(child);
+      aControl.PerformLayout();
+    }
   }
 
   public static class TWin32API
