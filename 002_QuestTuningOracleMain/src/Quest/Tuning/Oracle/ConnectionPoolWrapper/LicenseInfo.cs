@@ -1,5 +1,5 @@
 // Stand-in for the licence layer, which is not part of this code: it finds no licence key on
-// this machine and refuses every key it is given.
+// this machine, beta or other, and refuses every key it is given.
 namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
 {
   public class LicenseInfo
@@ -10,9 +10,9 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
     public string LicenseKey { get; private set; }
 
     /// <summary>
-    /// Not empty for a beta licence key.
+    /// Not empty for a beta licence key. Only a test's own call sets it.
     /// </summary>
-    public string BetaMessage { get; private set; } = string.Empty;
+    public string BetaMessage { get; internal set; } = string.Empty;
 
     public bool IsValid
     {
