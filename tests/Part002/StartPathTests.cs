@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using Quest.Tuning.Common.Business;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Oracle.Main;
@@ -33,16 +34,34 @@ namespace Tests.Part002
 
         readonly System.Globalization.CultureInfo FUICulture = Thread.CurrentThread.CurrentUICulture;
 
+        static readonly string Current = TBaseCommon.GetProductVersionWithoutBuildNumber();
+
         public void Dispose()
         {
             Thread.CurrentThread.CurrentUICulture = FUICulture;
+            foreach (string key in new[] { TParaComm.Instance.RegHKCUQuestShared + @"\Old", TParaComm.Instance.RegHKCUQuestShared + @"\Older",
+                TParaComm.Instance.RegHKCUQuestShared + @"\This",
+                TParaBase.VersionKey("7.5.0"), TParaBase.VersionKey("7.6.0"), TParaBase.VersionKey(Current) + @"\ConnectionProfile" })
+                Registry.CurrentUser.DeleteSubKeyTree(key, false);
             FirstStart();
+        }
+
+        /// <summary>
+        /// An install recorded under the shared key, and a setting of its version.
+        /// </summary>
+        static void Installed(string productID, string version, string languageName)
+        {
+            string record = TParaComm.Instance.RegHKCUQuestShared + @"\" + productID;
+            TParaBase.SetKeyValue(record, "InstallPath", "/opt/" + productID + "/");
+            TParaBase.SetKeyValue(record, "Version", version);
+            TParaBase.SetKeyValue(record, "Edition", "Standard");
+            TParaBase.SetKeyValue(TParaBase.VersionKey(version) + @"\Parameter", "LanguageName", languageName);
         }
 
         /// <summary>
         /// Closes every window that opens while a modal loop runs; returns the first text each showed.
         /// </summary>
-        static System.Collections.Generic.List<string> CloseWindowsWhile(Action action)
+        static System.Collections.Generic.List<string> CloseWindowsWhile(Action action, Action<Form> answer = null)
         {
             var shown = new System.Collections.Generic.List<string>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
@@ -52,6 +71,8 @@ namespace Tests.Part002
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
                         shown.Add(form.GetType().Name + ": " + form.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault());
+                        if (answer != null)
+                            answer(form);
                         form.Close();
                     }
                 };
@@ -85,6 +106,39 @@ namespace Tests.Part002
             }
             TParaComm.InitializeTParam();
             Assert.True(TParaComm.Instance.AskMigrate);   // start-up stopped before the migration
+        }
+
+        [Fact]
+        public void MigrationImportsTheChosenOlderVersionOnce()
+        {
+            FirstStart();
+            Installed("Older", "7.5.0", "ko-KR");
+            Installed("Old", "7.6.0", "zh-CN");
+            TParaBase.SetKeyValue(TParaBase.VersionKey("7.6.0") + @"\ConnectionProfile", "ORCL", "scott@orcl");
+
+            var shown = CloseWindowsWhile(() => Call("Migration"), form =>
+            {
+                form.Controls.OfType<ListBox>().Single().SelectedItem = "7.5.0 Standard";
+                ((Button)form.AcceptButton).PerformClick();
+            });
+
+            Assert.Equal(new[] { "frmMigrationVersionSelector: Import the settings of an older version:" }, shown);
+            Assert.Equal("ko-KR", TParaComm.Instance.LanguageName);
+            Assert.False(TParaComm.Instance.AskMigrate);
+            Assert.Equal("scott@orcl", TParaBase.GetKeyStringValue(TParaBase.VersionKey(Current) + @"\ConnectionProfile", "ORCL", null));
+            Assert.Empty(CloseWindowsWhile(() => Call("Migration")));   // the next start does not ask
+        }
+
+        [Fact]
+        public void InPlaceUpgradeImportsTheReplacedVersionWithoutAsking()
+        {
+            FirstStart();
+            Installed("Old", "7.6.0", "zh-CN");
+            Installed("This", Current, "en-US");
+            TParaBase.SetKeyValue(TParaComm.Instance.RegHKCUQuestShared + @"\This", "UpgradedFromVersion", "7.6.0.42");
+
+            Assert.Empty(CloseWindowsWhile(() => Call("Migration")));
+            Assert.Equal("zh-CN", TParaComm.Instance.LanguageName);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.Win32;
+using Quest.Tuning.Common.Business;
 
 namespace Quest.Tuning.Preferences
 {
@@ -16,7 +17,16 @@ namespace Quest.Tuning.Preferences
       NO
     }
 
-    public static string regHKCUParameter = @"Software\Quest\Tuning\Oracle\Parameter";
+    /// <summary>
+    /// The key of one version's records (major.minor.patch): its settings under "Parameter", its
+    /// connection profiles under "ConnectionProfile".
+    /// </summary>
+    public static string VersionKey(string aVersion)
+    {
+      return @"Software\Quest\Tuning\Oracle\" + aVersion;
+    }
+
+    public static string regHKCUParameter = VersionKey(TBaseCommon.GetProductVersionWithoutBuildNumber()) + @"\Parameter";
 
     private static string FCollectUserExperience;
 
@@ -33,6 +43,22 @@ namespace Quest.Tuning.Preferences
     {
       using (RegistryKey key = Registry.CurrentUser.CreateSubKey(aKey))
         key.SetValue(aValueName, aValue == null ? string.Empty : aValue.ToString());
+    }
+
+    /// <summary>
+    /// Copies a key's values and subkeys into another key, replacing values of the same name.
+    /// </summary>
+    public static void CopyKey(string aFrom, string aTo)
+    {
+      using (RegistryKey from = Registry.CurrentUser.OpenSubKey(aFrom))
+      {
+        if (from == null)
+          return;
+        foreach (string name in from.GetValueNames())
+          SetKeyValue(aTo, name, from.GetValue(name));
+        foreach (string subKey in from.GetSubKeyNames())
+          CopyKey(aFrom + @"\" + subKey, aTo + @"\" + subKey);
+      }
     }
 
     public static bool GetKeyBoolValue(string aKey, string aValueName, bool aDefault)

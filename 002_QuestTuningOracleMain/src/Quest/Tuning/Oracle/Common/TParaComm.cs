@@ -1,5 +1,6 @@
 using System.IO;
 using Quest.Tuning.Common;
+using Quest.Tuning.Common.Business;
 using Quest.Tuning.Preferences;
 
 namespace Quest.Tuning.Oracle.Common
@@ -102,8 +103,13 @@ namespace Quest.Tuning.Oracle.Common
     {
     }
 
+    /// <summary>
+    /// Brings an older version's connection profiles over to this one.
+    /// </summary>
     public void ImportConnectionProfile(ProductInfoRec aProductInfo)
     {
+      TParaBase.CopyKey(TParaBase.VersionKey(aProductInfo.strVersion) + @"\ConnectionProfile",
+        TParaBase.VersionKey(TBaseCommon.GetProductVersionWithoutBuildNumber()) + @"\ConnectionProfile");
     }
 
     public string LaunchEdition;

@@ -15,10 +15,19 @@ namespace Quest.Tuning.Oracle.Main
 
     public frmMigrationVersionSelector()
     {
-      Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+      Text = "Import settings";
+      StartPosition = FormStartPosition.CenterScreen;
+      FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
+      Button cancel = new Button { Text = "Don't import", AutoSize = true, DialogResult = DialogResult.Cancel };
+      Button ok = new Button { Text = "Import", DialogResult = DialogResult.OK };
+      ok.Click += (s, e) => { if (lstVersions.SelectedIndex >= 0) Import(FProducts[lstVersions.SelectedIndex].strVersion); };
+      buttons.Controls.Add(cancel);
+      buttons.Controls.Add(ok);
       Controls.Add(lstVersions);
-      Controls.Add(ok);
+      Controls.Add(new Label { Text = "Import the settings of an older version:", Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(4) });
+      Controls.Add(buttons);
       AcceptButton = ok;
+      CancelButton = cancel;
     }
 
     /// <summary>
@@ -26,17 +35,30 @@ namespace Quest.Tuning.Oracle.Main
     /// </summary>
     public ProductInfoRec LastLatestProductVersionInfo
     {
-      get { return FProducts.OrderBy(p => ProductVersionsInfo.ConvertVersionStringToTMigrationSupportedVersion(p.strVersion)).LastOrDefault(); }
+      get { return FProducts.OrderBy(p => ProductVersionsInfo.ParseVersion(p.strVersion)).LastOrDefault(); }
     }
 
+    /// <summary>
+    /// Lists the versions, the newest selected.
+    /// </summary>
     public void AddProductToList(List<ProductInfoRec> aProducts)
     {
       FProducts = aProducts;
-      lstVersions.Items.AddRange(aProducts.Select(p => (object)p.strVersion).ToArray());
+      lstVersions.Items.AddRange(aProducts.Select(p => (object)(p.strVersion + " " + p.peEdition)).ToArray());
+      lstVersions.SelectedIndex = FProducts.IndexOf(LastLatestProductVersionInfo);
     }
 
     public void AutoMigrateFromUpgratedVeresion(string aVersion, TProductEdition aEdition)
     {
+      Import(aVersion);
+    }
+
+    /// <summary>
+    /// Brings a version's settings over to this one.
+    /// </summary>
+    private static void Import(string aVersion)
+    {
+      TParaBase.CopyKey(TParaBase.VersionKey(aVersion) + @"\Parameter", TParaBase.regHKCUParameter);
     }
   }
 }
