@@ -29,12 +29,12 @@ namespace Tests.Part002
             return type.GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance).Invoke(target, args);
         }
 
-        static T Field<T>(object target, string name)
+        internal static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
-        static void FirstStart(params string[] nameValues)
+        internal static void FirstStart(params string[] nameValues)
         {
             Registry.CurrentUser.DeleteSubKeyTree(TParaBase.regHKCUParameter, false);
             for (int i = 0; i < nameValues.Length; i += 2)
@@ -50,7 +50,7 @@ namespace Tests.Part002
             FirstStart();
         }
 
-        static void PumpUntil(Func<bool> done)
+        internal static void PumpUntil(Func<bool> done)
         {
             for (int i = 0; i < 500 && !done(); i++)
             {

@@ -19,6 +19,23 @@ namespace Quest.Tuning.Common
 
   public class BaseTableLayoutPanel : TableLayoutPanel
   {
+    /// <summary>
+    /// Takes the column and row styles of settings read from a form's resources, which Mono
+    /// refuses as the panel's own settings.
+    /// </summary>
+    public new TableLayoutSettings LayoutSettings
+    {
+      get { return base.LayoutSettings; }
+      set
+      {
+        ColumnStyles.Clear();
+        RowStyles.Clear();
+        foreach (ColumnStyle style in value.ColumnStyles)
+          ColumnStyles.Add(new ColumnStyle(style.SizeType, style.Width));
+        foreach (RowStyle style in value.RowStyles)
+          RowStyles.Add(new RowStyle(style.SizeType, style.Height));
+      }
+    }
   }
 
   public class VSFlowLayoutPanel : FlowLayoutPanel

@@ -38,6 +38,21 @@ namespace Quest.Tuning.Oracle.Common
       TLogMessage.SendLog(LogCategory.Appl, "Help topic {0} asked for", aHelpId);
     }
 
+    /// <summary>
+    /// Opens a web address in the user's browser; a failure is logged.
+    /// </summary>
+    public static void ShowWebPage(string aAddress)
+    {
+      try
+      {
+        System.Diagnostics.Process.Start(aAddress);
+      }
+      catch (System.Exception e)
+      {
+        TLogMessage.SendLog(LogCategory.Appl, "{0} not opened: {1}", aAddress, e.Message);
+      }
+    }
+
     public static bool IsStandaloneLaunch()
     {
       return TSingleton.Instance.IsStandaloneLaunch();

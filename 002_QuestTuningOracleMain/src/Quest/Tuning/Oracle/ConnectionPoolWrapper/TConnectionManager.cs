@@ -54,6 +54,14 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
     {
     }
 
+    /// <summary>
+    /// Would ask for a licence key; the licence layer is not here, so it only tells the licence state.
+    /// </summary>
+    public static void PromptLicense()
+    {
+      System.Windows.Forms.MessageBox.Show(LaunchAppLicenseInfo.Description);
+    }
+
     public static void FreeConnectionForApplicationExit()
     {
     }

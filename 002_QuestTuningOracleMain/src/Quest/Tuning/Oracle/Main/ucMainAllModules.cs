@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
 
 namespace Quest.Tuning.Oracle.Main
 {
@@ -16,6 +17,7 @@ namespace Quest.Tuning.Oracle.Main
     public ucMainModules ucMainModules1;
 
     private readonly TMainController FMainController;
+    private frmWelcomeWindow FWelcomeWindow;
 
     public TExecuteInController ExecuteInController { get; set; }
     public TExecuteInController ExecuteInController_Dispatcher { get; set; }
@@ -76,12 +78,36 @@ namespace Quest.Tuning.Oracle.Main
       return null;
     }
 
+    /// <summary>
+    /// Opens the welcome window beside the main window, or raises it when it is already open.
+    /// </summary>
     public void ShowWelcomeWindow()
     {
+      if (FWelcomeWindow == null || FWelcomeWindow.IsDisposed)
+      {
+        FWelcomeWindow = new frmWelcomeWindow(this);
+        FWelcomeWindow.Show(ParentForm);
+      }
+      WelcomeWindow_BringToFront();
     }
 
     public void WelcomeWindow_BringToFront()
     {
+      if (FWelcomeWindow != null && !FWelcomeWindow.IsDisposed)
+        FWelcomeWindow.BringToFront();
+    }
+
+    /// <summary>
+    /// Opens the help's contents.
+    /// </summary>
+    public void ShowHelp()
+    {
+      TOracleCommon.ShowOracleHelpTopic(ParentForm, -1);
+    }
+
+    public void ShowUserSQLOptimizerTutorialsHelp()
+    {
+      ucMainModules1.DisplayTutorial();
     }
 
     public void CreateCheckForUpdatesThread()
@@ -104,6 +130,25 @@ namespace Quest.Tuning.Oracle.Main
     public void ShowModule(string aCaption)
     {
       lblModule.Text = aCaption;
+    }
+
+    private const string CommunityAddress = "https://community.vendor.example/";
+    private const string OnlineHelpAddress = "https://support.vendor.example/sql-optimizer-for-oracle/technical-documents/";
+    private const string TutorialAddress = "https://support.vendor.example/sql-optimizer-for-oracle/videos/";
+
+    public void DisplayCommunity()
+    {
+      TOracleCommon.ShowWebPage(CommunityAddress);
+    }
+
+    public void DisplayOnlineHelp()
+    {
+      TOracleCommon.ShowWebPage(OnlineHelpAddress);
+    }
+
+    public void DisplayTutorial()
+    {
+      TOracleCommon.ShowWebPage(TutorialAddress);
     }
 
     public void LoadLayout()

@@ -1,0 +1,79 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.Main;
+using Xunit;
+using static Tests.Part002.StartTests;
+
+namespace Tests.Part002
+{
+    /// <summary>
+    /// The welcome window and the About box, on the settings the start tests also use.
+    /// </summary>
+    [Collection("Part002")]
+    public class WelcomeAboutTests : IDisposable
+    {
+        public void Dispose()
+        {
+            FirstStart();
+        }
+
+        static frmWelcomeWindow OpenWelcomeWindow()
+        {
+            return Application.OpenForms.OfType<frmWelcomeWindow>().SingleOrDefault();
+        }
+
+        static ucMainAllModules MainWindow()
+        {
+            var main = new Form();
+            var modules = new ucMainAllModules { Dock = DockStyle.Fill };
+            main.Controls.Add(modules);
+            main.Show();
+            return modules;
+        }
+
+        [Fact]
+        public void WelcomeWindowOpensBesideTheMainWindowAndKeepsItsBoxUnticked()
+        {
+            FirstStart();
+            var modules = MainWindow();
+            modules.ShowWelcomeWindow();   // returns at once: the window is not modal
+            var welcome = OpenWelcomeWindow();
+            Assert.True(welcome.Visible);
+            Field<CheckEdit>(welcome, "chkShowWelcome").Checked = false;
+            welcome.Close();
+            modules.ParentForm.Close();
+
+            TParaComm.InitializeTParam();   // what the next start reads
+            Assert.False(TParaComm.Instance.ShowWelcomeWindow || TParaComm.Instance.ShowWelcomeWindowForFirstLaunch);
+        }
+
+        [Fact]
+        public void WelcomeTaskHighlightsItsWorkflowAndALinkOpensTheModule()
+        {
+            FirstStart();
+            var modules = MainWindow();
+            using (modules.ParentForm)
+            {
+                modules.ShowWelcomeWindow();
+                var welcome = OpenWelcomeWindow();
+                Field<DevExpressGridView>(welcome, "grdViewTaskList").FocusedRowHandle = 3;   // a group of SQL: indexes, then impact
+                Assert.Equal(Color.FromArgb(160, 160, 160), Field<PanelControl>(welcome, "pnlUIA").BackColor);
+                Assert.Equal(Color.FromArgb(160, 160, 160), Field<PanelControl>(welcome, "pnlAIM").BackColor);
+                Assert.Equal(Color.FromArgb(242, 253, 249), Field<PanelControl>(welcome, "pnlScan").BackColor);
+
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Field<DevExpressHyperLinkEdit>(welcome, "lnkImpactAnalyzer"), new object[] { EventArgs.Empty });
+                Assert.Equal(ucMainTabs.LabModules.Impact, modules.ucMainTabs1.SelectedModule);
+                Assert.True(welcome.IsDisposed);
+                TParaComm.InitializeTParam();
+                Assert.Equal(3, TParaComm.Instance.LastShowWelcomeWindowTask);
+            }
+        }
+    }
+}
