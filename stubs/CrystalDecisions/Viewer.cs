@@ -67,7 +67,7 @@ namespace CrystalDecisions.Windows.Forms
         Control CreateSubreportView(SubreportObject subreport)
         {
             var rows = subreport.Subreport.SelectedRows.ToList();
-            var box = new GroupBox { Text = subreport.SubreportName, Width = Math.Max(600, page.ClientSize.Width - 30), Height = 90 + Math.Min(rows.Count, 8) * 24 };
+            var box = new GroupBox { Text = subreport.SubreportName, Width = Math.Max(600, page.ClientSize.Width - 30), Height = 120 + Math.Min(rows.Count, 8) * 24 };
             var labels = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
             foreach (TextObject text in subreport.Subreport.ReportDefinition.ReportObjects.OfType<TextObject>())
                 if (!text.OnlyWhenNoData || rows.Count == 0)

@@ -12,12 +12,33 @@ namespace Tests.Part001
     {
         public static ReportConfiguration Configure(string scrapeBody, params string[] drilldownIds)
         {
+            return Configure(scrapeBody, "", drilldownIds);
+        }
+
+        /// <summary>
+        /// A configuration with the Alarms drilldown for the report dates 41030.0 to 41037.5 whose
+        /// alarms file holds the Alarm elements given (see Alarm).
+        /// </summary>
+        public static ReportConfiguration ConfigureAlarms(params string[] alarms)
+        {
+            return Configure("", string.Concat(alarms), new[] { ReportingConstants.Drilldown_Alarms });
+        }
+
+        public static string Alarm(double time, string type, string metric = "", string severity = "", string prevSeverity = "Normal")
+        {
+            return "<Alarm EntryTime=\"" + time.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\" EntryType=\"" + type + "\" Metric=\"" + metric.Replace("\"", "&quot;")
+                + "\" Severity=\"" + severity + "\" PrevSeverity=\"" + prevSeverity + "\"/>";
+        }
+
+        static ReportConfiguration Configure(string scrapeBody, string alarmsBody, string[] drilldownIds)
+        {
             string dir = Path.Combine(Path.GetTempPath(), "part001-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            string scrape = Path.Combine(dir, "scrape.xml"), config = Path.Combine(dir, "config.xml");
+            string scrape = Path.Combine(dir, "scrape.xml"), alarms = Path.Combine(dir, "alarms.xml"), config = Path.Combine(dir, "config.xml");
             File.WriteAllText(scrape, "<SpotlightResultSet xmlns=\"http://quest.com/SpotlightScrapeData.xsd\">" + scrapeBody + "</SpotlightResultSet>");
+            File.WriteAllText(alarms, "<SpotlightAlarms xmlns=\"http://quest.com/SpotlightAlarmEntries.xsd\">" + alarmsBody + "</SpotlightAlarms>");
             File.WriteAllText(config, "<ReportSettings><Drilldowns ReportTitle=\"Test\" ConnectionName=\"ORCL01\" ReportStartDate=\"41030.0\" ReportEndDate=\"41037.5\""
-                + " LogoLocation=\"\" AlarmsFileName=\"\" ScrapeFileName=\"" + scrape + "\" ReportTraceEnabled=\"False\" ReportTraceLocation=\"" + dir + "/\">"
+                + " LogoLocation=\"\" AlarmsFileName=\"" + alarms + "\" ScrapeFileName=\"" + scrape + "\" ReportTraceEnabled=\"False\" ReportTraceLocation=\"" + dir + "/\">"
                 + string.Concat(drilldownIds.Select(id => "<Drilldown DrilldownID=\"" + id + "\"/>")) + "</Drilldowns></ReportSettings>");
             ReportConfiguration configuration = new ReportConfiguration();
             configuration.Load(config);
