@@ -20,7 +20,7 @@ namespace Tests.Part002
     /// controllers' registration, so they stay in one class, which xunit runs one test at a time.
     /// </summary>
     [Collection("Part002")]
-    public class StartTests : IDisposable
+    public partial class StartTests : IDisposable
     {
         static readonly Type Program = typeof(frmMain).Assembly.GetType("Quest.Tuning.Oracle.Main.Program");
 

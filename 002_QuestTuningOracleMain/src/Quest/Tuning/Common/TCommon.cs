@@ -144,7 +144,13 @@ namespace Quest.Tuning.Common
   /// </summary>
   public enum HelpTopics
   {
-    ImpactManager171 = 450171
+    ImpactManager171 = 450171,
+    SupportBundle = 450008,
+    BatchOptimizer = 450867,
+    Scanner = 450625,
+    Inspector = 450564,
+    OptimizeSQL = 450202,
+    ManagePlans = 450010
   }
 
   public static class THelpFile
@@ -164,7 +170,38 @@ namespace Quest.Tuning.Common
     public string RegistryKey { get; set; }
 
     public void BeginInit() { }
-    public void EndInit() { }
+
+    /// <summary>
+    /// The form opens with the bounds and state it closed with, and saves them when it closes.
+    /// </summary>
+    public void EndInit()
+    {
+      if (ParentForm == null)
+        return;
+      ParentForm.Load += (s, e) => Restore();
+      ParentForm.FormClosed += (s, e) => Save();
+    }
+
+    private void Restore()
+    {
+      string[] bounds = Quest.Tuning.Preferences.TParaBase.GetKeyStringValue(RegistryKey, ParentForm.Name + ".Bounds", string.Empty).Split(',');
+      if (bounds.Length != 4)
+        return;
+      ParentForm.StartPosition = FormStartPosition.Manual;
+      ParentForm.WindowState = FormWindowState.Normal;
+      ParentForm.Bounds = new Rectangle(int.Parse(bounds[0]), int.Parse(bounds[1]), int.Parse(bounds[2]), int.Parse(bounds[3]));
+      ParentForm.WindowState = (FormWindowState)Enum.Parse(typeof(FormWindowState),
+        Quest.Tuning.Preferences.TParaBase.GetKeyStringValue(RegistryKey, ParentForm.Name + ".WindowState", "Normal"));
+    }
+
+    private void Save()
+    {
+      Rectangle bounds = ParentForm.WindowState == FormWindowState.Normal ? ParentForm.Bounds : ParentForm.RestoreBounds;
+      Quest.Tuning.Preferences.TParaBase.SetKeyValue(RegistryKey, ParentForm.Name + ".Bounds",
+        string.Format("{0},{1},{2},{3}", bounds.X, bounds.Y, bounds.Width, bounds.Height));
+      Quest.Tuning.Preferences.TParaBase.SetKeyValue(RegistryKey, ParentForm.Name + ".WindowState",
+        ParentForm.WindowState == FormWindowState.Maximized ? FormWindowState.Maximized : FormWindowState.Normal);
+    }
   }
 
   /// <summary>

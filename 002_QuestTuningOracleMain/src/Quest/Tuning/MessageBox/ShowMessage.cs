@@ -20,6 +20,11 @@ namespace Quest.Tuning.MessageBox
       return Show(aMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
     }
 
+    public static DialogResult Information(string aMessage)
+    {
+      return Show(aMessage, MessageBoxButtons.OK, MessageBoxIcon.Information);
+    }
+
     private static DialogResult Show(string aMessage, MessageBoxButtons aButtons, MessageBoxIcon aIcon)
     {
       Form owner = OwnerForm;

@@ -33,9 +33,13 @@ namespace Quest.Tuning.Oracle.Common
       aIsExpiry = !license.IsValid;
     }
 
+    /// <summary>
+    /// The help file is not shipped here: the online help opens at the topic, or at its contents
+    /// for -1.
+    /// </summary>
     public static void ShowOracleHelpTopic(IWin32Window aOwner, int aHelpId)
     {
-      TLogMessage.SendLog(LogCategory.Appl, "Help topic {0} asked for", aHelpId);
+      ShowWebPage("https://support.vendor.example/sql-optimizer-for-oracle/help/" + (aHelpId < 0 ? string.Empty : "?context=" + aHelpId));
     }
 
     /// <summary>
@@ -43,6 +47,7 @@ namespace Quest.Tuning.Oracle.Common
     /// </summary>
     public static void ShowWebPage(string aAddress)
     {
+      TLogMessage.SendLog(LogCategory.Appl, "Opening {0}", aAddress);
       try
       {
         System.Diagnostics.Process.Start(aAddress);

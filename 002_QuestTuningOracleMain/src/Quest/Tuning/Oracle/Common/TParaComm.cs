@@ -1,6 +1,8 @@
 using System.IO;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+using Quest.Tuning.Oracle.Main;
 using Quest.Tuning.Preferences;
 
 namespace Quest.Tuning.Oracle.Common
@@ -193,6 +195,7 @@ namespace Quest.Tuning.Oracle.Common
     public bool IsSetSelectedOptimizationModuleAsDefault
     {
       get { return Get("IsSetSelectedOptimizationModuleAsDefault", false); }
+      set { Set("IsSetSelectedOptimizationModuleAsDefault", value); }
     }
 
     /// <summary>
@@ -201,6 +204,22 @@ namespace Quest.Tuning.Oracle.Common
     public string SelectedOptimizationModule
     {
       get { return TParaBase.GetKeyStringValue(Key, "SelectedOptimizationModule", null); }
+      set { TParaBase.SetKeyValue(Key, "SelectedOptimizationModule", value); }
+    }
+
+    /// <summary>
+    /// Where the latest version of this edition is read from: an address or a file.
+    /// </summary>
+    public string CheckForUpdatesAddress
+    {
+      get
+      {
+        LicenseInfo license = TConnectionManager.LaunchAppLicenseInfo;
+        return TParaBase.GetKeyStringValue(Key, "CheckForUpdatesAddress", license.BetaMessage != string.Empty
+          ? ConstMainAllModules.HttpSqloptimizeroracleInsideQuestComThemesSqloptimizeroracleSbinLibraryLatestVersion_BetaTxt
+          : license.LicenseType == "Trial" ? ConstMainAllModules.HttpSqloptimizeroracleInsideQuestComThemesSqloptimizeroracleSbinLibraryLatestVersion_TrialTxt
+          : ConstMainAllModules.HttpSqloptimizeroracleInsideQuestComThemesSqloptimizeroracleSbinLibraryLatestVersion_ProductionTxt);
+      }
     }
   }
 }

@@ -62,6 +62,14 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
       System.Windows.Forms.MessageBox.Show(LaunchAppLicenseInfo.Description);
     }
 
+    /// <summary>
+    /// The connection manager needs an Oracle client: the user is told that there is none.
+    /// </summary>
+    public static void ShowConnectionManager()
+    {
+      Quest.Tuning.MessageBox.ShowMessage.Warning("No Oracle client is installed here: connection profiles cannot be managed.");
+    }
+
     public static void FreeConnectionForApplicationExit()
     {
     }

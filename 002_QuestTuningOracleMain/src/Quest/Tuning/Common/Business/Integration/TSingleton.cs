@@ -51,14 +51,42 @@ namespace Quest.Tuning.Common.Business.Integration
       }
     }
 
+    /// <summary>
+    /// Hands this launch to the first instance. Window messages do not cross processes under
+    /// Mono, so the launch is left as a file named by this process id beside the instance file.
+    /// </summary>
     public void NotifyTarget()
     {
+      string launch = InstanceFile + "." + Process.GetCurrentProcess().Id;
+      File.WriteAllText(launch + ".tmp", Arguments);
+      File.Move(launch + ".tmp", launch + ".launch");
     }
 
     public void InitSingleton(IntPtr aHandle, TDatabaseType aDatabaseType)
     {
       FHandle = aHandle;
       File.WriteAllText(InstanceFile, Process.GetCurrentProcess().Id.ToString());
+      FLaunchTimer = new System.Windows.Forms.Timer { Interval = 250, Enabled = true };
+      FLaunchTimer.Tick += (s, e) => TakeLaunches();
+    }
+
+    private System.Windows.Forms.Timer FLaunchTimer;
+
+    /// <summary>
+    /// Brings the main window forward for each launch handed over, and passes on the request of
+    /// a launch that carried one, as message 1027 does.
+    /// </summary>
+    private void TakeLaunches()
+    {
+      foreach (string launch in Directory.GetFiles(Path.GetTempPath(), Path.GetFileName(InstanceFile) + ".*.launch"))
+      {
+        string arguments = File.ReadAllText(launch);
+        File.Delete(launch);
+        TLogMessage.SendLog(LogCategory.Appl, "Launch handed over: {0}", arguments);
+        TWin32API.ForceForegroundWindow(FHandle);
+        if (arguments != string.Empty)
+          TCmdLineProcessor.ParseQAITXml(int.Parse(Path.GetExtension(Path.GetFileNameWithoutExtension(launch)).Substring(1)));
+      }
     }
 
     public void UnInitSingleton()
@@ -66,6 +94,8 @@ namespace Quest.Tuning.Common.Business.Integration
       if (FHandle != IntPtr.Zero)
         File.Delete(InstanceFile);
       FHandle = IntPtr.Zero;
+      FLaunchTimer?.Dispose();
+      FLaunchTimer = null;
     }
   }
 
