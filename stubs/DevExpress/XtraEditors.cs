@@ -319,7 +319,10 @@ namespace DevExpress.XtraEditors
             Properties.RaiseOpenLink(this, args);
             string link = args.EditValue?.ToString();
             if (!args.Handled && !string.IsNullOrEmpty(link))
-                Process.Start(link);
+                OpenLinkTarget(link);
         }
+
+        /// <summary>Opens the link with the system's handler for it.</summary>
+        protected virtual void OpenLinkTarget(string link) => Process.Start(link);
     }
 }

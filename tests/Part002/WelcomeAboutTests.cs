@@ -75,5 +75,19 @@ namespace Tests.Part002
                 Assert.Equal(3, TParaComm.Instance.LastShowWelcomeWindowTask);
             }
         }
+
+        [Fact]
+        public void AboutShowsTheVersionAndTheLicenceState()
+        {
+            using (var about = new frmAbout())
+            {
+                about.Show();
+                Assert.Equal("Version " + Quest.Tuning.Common.Business.TBaseCommon.GetProductVersion(), Field<Label>(about, "labVersion").Text);
+                Label licence = Field<Label>(about, "labExpDate");
+                Assert.True(licence.Visible);
+                Assert.Equal("No licence key found", licence.Text);
+                Assert.Equal(Color.Red, licence.ForeColor);
+            }
+        }
     }
 }

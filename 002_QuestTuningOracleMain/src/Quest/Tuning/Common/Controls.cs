@@ -60,7 +60,8 @@ namespace Quest.Tuning.Common
 
   /// <summary>
   /// A link whose font carries FontLineStyle, and which shows its parent's colour where its own
-  /// is transparent when UseParentColorIfTransparent is set.
+  /// is transparent when UseParentColorIfTransparent is set. Its address opens through
+  /// TOracleCommon.ShowWebPage.
   /// </summary>
   public class DevExpressHyperLinkEdit : HyperLinkEdit
   {
@@ -93,6 +94,11 @@ namespace Quest.Tuning.Common
         Font = new Font(Font, Font.Style | FontStyle.Underline);
       else
         base.OnFontChanged(e);
+    }
+
+    protected override void OpenLinkTarget(string aLink)
+    {
+      Quest.Tuning.Oracle.Common.TOracleCommon.ShowWebPage(aLink);
     }
 
     protected override void OnPaintBackground(PaintEventArgs e)
