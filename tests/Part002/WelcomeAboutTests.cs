@@ -77,14 +77,31 @@ namespace Tests.Part002
         }
 
         [Fact]
-        public void AboutShowsTheVersionAndTheLicenceState()
+        public void HelpOffersAboutWithTheVersionAndTheLicenceState()
         {
-            using (var about = new frmAbout())
+            FirstStart();
+            var modules = MainWindow();
+            using (modules.ParentForm)
+            using (var timer = new Timer { Interval = 50, Enabled = true })
             {
-                about.Show();
-                Assert.Equal("Version " + Quest.Tuning.Common.Business.TBaseCommon.GetProductVersion(), Field<Label>(about, "labVersion").Text);
-                Label licence = Field<Label>(about, "labExpDate");
-                Assert.True(licence.Visible);
+                string version = null;
+                Label licence = null;
+                bool licenceShown = false;
+                timer.Tick += (s, e) =>
+                {
+                    var about = Application.OpenForms.OfType<frmAbout>().FirstOrDefault();
+                    if (about == null)
+                        return;
+                    timer.Stop();
+                    version = Field<Label>(about, "labVersion").Text;
+                    licence = Field<Label>(about, "labExpDate");
+                    licenceShown = licence.Visible;
+                    about.Close();
+                };
+                Field<ContextMenuStrip>(modules, "mnuHelp").Items.Cast<ToolStripItem>().Last().PerformClick();   // About ...
+
+                Assert.Equal("Version " + Quest.Tuning.Common.Business.TBaseCommon.GetProductVersion(), version);
+                Assert.True(licenceShown);
                 Assert.Equal("No licence key found", licence.Text);
                 Assert.Equal(Color.Red, licence.ForeColor);
             }

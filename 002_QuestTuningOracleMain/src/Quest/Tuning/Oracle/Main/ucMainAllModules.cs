@@ -56,6 +56,11 @@ namespace Quest.Tuning.Oracle.Main
       mnuHelp.Items.Add(Quest.Tuning.Common.TabComponent.ucCommonTabControl.C_Help, null, (s, e) => ShowHelp());
       mnuHelp.Items.Add(rcMain.Community, null, (s, e) => ucMainModules1.DisplayCommunity());
       mnuHelp.Items.Add("Tutorials", null, (s, e) => ShowUserSQLOptimizerTutorialsHelp());
+      mnuHelp.Items.Add(string.Format(rcMain.About0, TOracleCommon.GetApplicationNameForDisplay(false)), null, (s, e) =>
+      {
+        using (frmAbout about = new frmAbout())
+          about.ShowDialog(ParentForm);
+      });
       FCurrent = this;
       FMainController = TMainController.getMainController((aCommand, aMessage) => FCurrent.ExecuteInUI(aCommand, aMessage));
     }
