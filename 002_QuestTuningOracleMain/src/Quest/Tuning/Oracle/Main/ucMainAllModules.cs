@@ -275,9 +275,9 @@ namespace Quest.Tuning.Oracle.Main
     private const string TutorialAddress = "https://support.vendor.example/sql-optimizer-for-oracle/videos/";
 
     private readonly Label lblModule = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font("Tahoma", 14F) };
-    private readonly Panel ucWebBrowser1 = new Panel { Name = ConstMainModules.UcWebBrowser1, Dock = DockStyle.Right, Width = 300, Visible = false };
+    private readonly Panel ucWebBrowser1 = new Panel { Name = ConstMainModules.UcWebBrowser1, Dock = DockStyle.Right, Width = 300, Visible = false, Padding = new Padding(8), BorderStyle = BorderStyle.FixedSingle };
     private readonly Splitter splBrowser = new Splitter { Dock = DockStyle.Right, Visible = false };
-    private readonly LinkLabel lnkAddress = new LinkLabel { Dock = DockStyle.Fill, Padding = new Padding(8) };
+    private readonly LinkLabel lnkAddress = new LinkLabel { Dock = DockStyle.Fill };
 
     public ucMainModules()
     {
