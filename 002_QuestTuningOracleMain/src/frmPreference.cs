@@ -1453,10 +1453,10 @@ namespace Quest.Tuning.Oracle.Main
             switch (this.SelectedModule)
             {
                 case ucMainTabs.LabModules.BatchOptimizer:
-                    selectedModuleNode = rcMain.BatchOptimizeSQL;
+                    selectedModuleNode = PreferencesXML.PrefNav_Caption_BatchOptimizeSQL;
                     break;
                 case ucMainTabs.LabModules.Scanner:
-                    selectedModuleNode = rcMain.ScanSQL;
+                    selectedModuleNode = PreferencesXML.PrefNav_Caption_ScanSQL;
                     break;
                 case ucMainTabs.LabModules.Inspector:
                     selectedModuleNode = rcMain.InspectSGA;
@@ -1478,7 +1478,7 @@ namespace Quest.Tuning.Oracle.Main
                     selectedModuleNode = rcMain.General;
                     break;
             }
-            // The lookup is by Caption, so each rcMain string must equal the caption of a root row
+            // The lookup is by Caption, so each string must equal the caption of a root row
             // in DefineNav. If no node has the caption, focus stays where it is.
             findNode = trvNav.FindNodeByFieldValue("Caption", selectedModuleNode);
             if (findNode != null)

@@ -250,7 +250,8 @@ namespace DevExpress.XtraTreeList
 
     /// <summary>
     /// A tree over a data source's rows: a row whose ParentID equals another row's ID is that row's
-    /// child, the others are roots. Each node shows the value of the first visible column.
+    /// child, the others are roots. Each node shows the value of the first visible column. Binding
+    /// rows focuses the first node.
     /// </summary>
     public class TreeList : TreeView, ISupportInitialize
     {
@@ -308,6 +309,7 @@ namespace DevExpress.XtraTreeList
                     return nodeOf[row] = Append(row, parent);
                 }
                 foreach (var row in rows) Build(row);
+                if (SelectedNode == null && base.Nodes.Count > 0) SelectedNode = base.Nodes[0];   // the first node takes the focus
                 CheckFocus();
             }
         }

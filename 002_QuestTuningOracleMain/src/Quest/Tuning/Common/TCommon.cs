@@ -64,6 +64,15 @@ namespace Quest.Tuning.Common
       return path;
     }
 
+    /// <summary>
+    /// The application data directory set in the settings, ending with a separator; empty while none is set.
+    /// </summary>
+    public static string GetApplicationPathFromRegedit()
+    {
+      string path = Preferences.TParaBase.GetKeyStringValue(Preferences.TParaBase.regHKCUParameter, "ApplicationDataDirectory", string.Empty);
+      return path == string.Empty || path.EndsWith(Path.DirectorySeparatorChar.ToString()) ? path : path + Path.DirectorySeparatorChar;
+    }
+
     public static Icon GetProductIcon()
     {
       using (Stream stream = typeof(TCommon).Assembly.GetManifestResourceStream("Quest.Tuning.Common.Product.ico"))
@@ -150,7 +159,14 @@ namespace Quest.Tuning.Common
     Scanner = 450625,
     Inspector = 450564,
     OptimizeSQL = 450202,
-    ManagePlans = 450010
+    ManagePlans = 450010,
+    prfGeneral = 1001,
+    prfSQLClassification, prfDBSTraceSetup, prfExecutionPlan, prfDirectorySetup, prfBMF, prfQueueOptions,
+    prfQueueSQLToExecute, prfQueueTerminationCriteria, prfQueueExecutionMethod, prfQueueBestAltCriteria, prfScanner,
+    prfTuningLabInt, prfTuningLabOpt, prfTuningLabQuota, prfTuningLabAccess, prfTuningLabJoin, prfTuningLabApproaches,
+    prfTuningLabParallelism, prfTuningLabTransform, prfTuningLabOther, prfIndexExpertInt, prfIndexExpertOpt, prfIndexExpertType,
+    prfBaselineInt, prfBestPracticesGeneral, prfBestPracticesTable, prfBestPracticesIndex, prfBestPracticesStatistics,
+    prfBestPracticesPlan, prfTuningLabTestRunSettings, prfAppearance, prfOMManagePlans, prfUIAGeneral
   }
 
   public static class THelpFile
@@ -158,6 +174,15 @@ namespace Quest.Tuning.Common
     public static string GetHelpId(HelpTopics aTopic)
     {
       return ((int)aTopic).ToString();
+    }
+
+    /// <summary>
+    /// F1 on the control opens the topic in the provider's help file.
+    /// </summary>
+    public static void AssignHelpTopic(HelpProvider aProvider, Control aControl, HelpTopics aTopic)
+    {
+      aProvider.SetHelpNavigator(aControl, HelpNavigator.TopicId);
+      aProvider.SetHelpKeyword(aControl, GetHelpId(aTopic));
     }
   }
 

@@ -12,6 +12,22 @@ namespace Quest.Tuning.Oracle.Common
   public static class TOracleCommon
   {
     /// <summary>
+    /// The saved layouts a user can reset to their defaults.
+    /// </summary>
+    public enum Layouts
+    {
+      frmPreference
+    }
+
+    /// <summary>
+    /// The help file beside the program (none ships with this build, so help shows nothing).
+    /// </summary>
+    public static string GetOracleHelpFile()
+    {
+      return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(TOracleCommon).Assembly.Location), "SQLOptimizerForOracle.chm");
+    }
+
+    /// <summary>
     /// The product name from the program's assembly, followed by its version when asked.
     /// </summary>
     public static string GetApplicationNameForDisplay(bool aWithVersion)

@@ -155,6 +155,7 @@ namespace Quest.Tuning.Oracle.Common
     public bool? ShowManagePlanTab
     {
       get { return Get("ShowManagePlanTab", true); }
+      set { Set("ShowManagePlanTab", value.Value); }
     }
 
     public bool ShowWelcomeWindow;
@@ -183,6 +184,7 @@ namespace Quest.Tuning.Oracle.Common
     public bool PerformCheckForUpdatesAtStartup
     {
       get { return Get("PerformCheckForUpdatesAtStartup", false); }
+      set { Set("PerformCheckForUpdatesAtStartup", value); }
     }
 
     public string LastSearchBarEngine;

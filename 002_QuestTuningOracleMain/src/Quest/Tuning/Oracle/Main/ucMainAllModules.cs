@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -126,12 +127,26 @@ namespace Quest.Tuning.Oracle.Main
     }
 
     /// <summary>
-    /// Opens the preferences on the selected module, at aNode when a node is asked for.
+    /// Opens the preferences on the selected module, at aNode when a node is asked for. After the
+    /// dialog, the Manage Plans tab follows its setting and the modules hear of changed settings.
     /// </summary>
     public void ShowPreference(ucMainTabs.UserSelectedPrefWindowNodeContent aNode)
     {
-      // frmPreference is not built yet: the request is logged.
-      TLogMessage.SendLog(LogCategory.Appl, "Preferences asked for {0}, page {1}", ucMainTabs1.SelectedModule, aNode);
+      using (var form = new frmPreference(ucMainTabs1.SelectedModule, ResetLayouts))
+      {
+        form.FocusedNodeContent = aNode;
+        form.ShowDialog(ParentForm);
+        if (form.ManagePlanShowChanged())
+          showManagePlanTab(TParaComm.Instance.ShowManagePlanTab.Value);
+        if (form.IntelligenceLevelChanged() || form.PlanSettingChanged() || form.BestPracticesOptionChanged())
+          FMainController.ProcessUIRequest(TMainUIActions.Main_UpdateCSSetting, null);
+      }
+    }
+
+    private void ResetLayouts(List<TOracleCommon.Layouts> aLayouts)
+    {
+      if (aLayouts.Contains(TOracleCommon.Layouts.frmPreference))
+        frmPreference.ResetDefaultLayout();
     }
 
     /// <summary>
