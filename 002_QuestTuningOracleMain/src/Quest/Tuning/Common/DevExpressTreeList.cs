@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
@@ -27,21 +26,6 @@ namespace Quest.Tuning.Common
       TextRenderer.DrawText(e.Graphics, e.CellText, font, text, e.Focused ? SystemColors.HighlightText : SystemColors.WindowText,
                             TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
       return true;
-    }
-  }
-
-  /// <summary>
-  /// A flow panel for a dialog's row of buttons.
-  /// </summary>
-  public class VSFlowLayoutPanel : FlowLayoutPanel
-  {
-    public VSFlowLayoutPanel()
-    {
-    }
-
-    public VSFlowLayoutPanel(IContainer container)
-    {
-      container.Add(this);
     }
   }
 }
