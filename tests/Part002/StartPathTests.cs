@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Quest.Tuning.Common.Business;
+using Quest.Tuning.Common.Business.CollectUserStatistics;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Oracle.Main;
@@ -44,6 +45,7 @@ namespace Tests.Part002
                 TParaBase.VersionKey("7.5.0"), TParaBase.VersionKey("7.6.0"), TParaBase.VersionKey(Current) + @"\ConnectionProfile" })
                 Registry.CurrentUser.DeleteSubKeyTree(key, false);
             FirstStart();
+            TParaBase.ReInitReg();
         }
 
         /// <summary>
@@ -59,7 +61,7 @@ namespace Tests.Part002
         }
 
         /// <summary>
-        /// Closes every window that opens while a modal loop runs; returns the first text each showed.
+        /// Answers and closes the newest window while a modal loop runs; returns the first text each showed.
         /// </summary>
         static System.Collections.Generic.List<string> CloseWindowsWhile(Action action, Action<Form> answer = null)
         {
@@ -68,7 +70,7 @@ namespace Tests.Part002
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().Take(1).ToList())
                     {
                         shown.Add(form.GetType().Name + ": " + form.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault());
                         if (answer != null)
@@ -139,6 +141,35 @@ namespace Tests.Part002
 
             Assert.Empty(CloseWindowsWhile(() => Call("Migration")));
             Assert.Equal("zh-CN", TParaComm.Instance.LanguageName);
+        }
+
+        [Fact]
+        public void OptInAnswerIsHonouredByTheStatisticsCollector()
+        {
+            FirstStart();
+            Call("RefreshUserExperience");
+            UserStatisticsCollector.Initialize("p", "s", "v", "t", new System.Collections.Generic.Dictionary<string, string>());
+            UserStatisticsCollector.Instance.AllowCollectUserStatistics = Program.DotCollectUserExperienceCheck();
+            SplashLib.CreateSplash();
+            Thread.Sleep(1000);
+
+            var main = new frmMain();
+            var shown = CloseWindowsWhile(() =>
+            {
+                main.Show();
+                for (int i = 0; i < 500 && !main.IsDisposed; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }, form =>
+            {
+                if (form is frmNotifyOptIn)
+                    form.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
+            });
+
+            Assert.StartsWith("frmNotifyOptIn", shown[0]);
+            Assert.Contains(UserStatisticsCollector.Instance.Events, e => e.StartsWith("Main/Custom Launch Origin"));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using Microsoft.Win32;
 using Quest.Tuning.Common.Business;
+using Quest.Tuning.Common.Business.CollectUserStatistics;
 
 namespace Quest.Tuning.Preferences
 {
@@ -113,11 +114,17 @@ namespace Quest.Tuning.Preferences
     }
 
     /// <summary>
-    /// "T" once the user has given an answer; it is no consent by itself.
+    /// "T" once the user has given an answer; it is no consent by itself. Setting it re-reads the
+    /// answer, which the usage-statistics collector follows from then on.
     /// </summary>
     public static string UserExperienceFeedback
     {
-      set { SetKeyValue(regHKCUParameter, "UserExperienceFeedback", value); }
+      set
+      {
+        SetKeyValue(regHKCUParameter, "UserExperienceFeedback", value);
+        ReInitReg();
+        UserStatisticsCollector.Instance.AllowCollectUserStatistics = DotCollectUserExperienceCheck();
+      }
     }
 
     public static string ShowNotifyOptInWindow
