@@ -121,9 +121,13 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Unhighlights the selected rows; the focused row stays.</summary>
         public void ClearSelection() => GridControl?.ClearSelection();
 
-        /// <summary>Keeps the focused row on a row of new data: the same position if it still exists, else the first row.</summary>
+        /// <summary>
+        /// Keeps the focused row on a row of new data: the same position if it still exists, else the
+        /// first row. A grid not yet shown loads its data, and focuses a row, only when it is shown.
+        /// </summary>
         internal void DataChanged()
         {
+            if (GridControl == null || !GridControl.IsHandleCreated) return;
             int count = RowCount;
             FocusedRowHandle = focusedRowHandle >= 0 && focusedRowHandle < count ? focusedRowHandle : count > 0 ? 0 : InvalidRowHandle;
         }
@@ -341,6 +345,7 @@ namespace DevExpress.XtraGrid
         {
             base.OnCreateControl();
             ShowView();
+            (mainView as ColumnView)?.DataChanged();
             ShowFocusedRow();
             Load?.Invoke(this, EventArgs.Empty);
         }

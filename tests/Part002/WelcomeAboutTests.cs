@@ -56,23 +56,29 @@ namespace Tests.Part002
         [Fact]
         public void WelcomeTaskHighlightsItsWorkflowAndALinkOpensTheModule()
         {
-            FirstStart();
+            FirstStart("LastShowWelcomeWindowTask", "3");   // a group of SQL: indexes, then impact
             var modules = MainWindow();
             using (modules.ParentForm)
             {
                 modules.ShowWelcomeWindow();
                 var welcome = OpenWelcomeWindow();
-                Field<DevExpressGridView>(welcome, "grdViewTaskList").FocusedRowHandle = 3;   // a group of SQL: indexes, then impact
-                Assert.Equal(Color.FromArgb(160, 160, 160), Field<PanelControl>(welcome, "pnlUIA").BackColor);
-                Assert.Equal(Color.FromArgb(160, 160, 160), Field<PanelControl>(welcome, "pnlAIM").BackColor);
-                Assert.Equal(Color.FromArgb(242, 253, 249), Field<PanelControl>(welcome, "pnlScan").BackColor);
+                for (int i = 0; i < 20; i++)
+                    Application.DoEvents();
+                var highlighted = Color.FromArgb(160, 160, 160);
+                Assert.Equal(highlighted, Field<PanelControl>(welcome, "pnlUIA").BackColor);
+                Assert.Equal(highlighted, Field<PanelControl>(welcome, "pnlAIM").BackColor);
+                Assert.Equal(Color.FromArgb(242, 253, 249), Field<PanelControl>(welcome, "pnlInspect").BackColor);
+
+                Field<DevExpressGridView>(welcome, "grdViewTaskList").FocusedRowHandle = 6;   // SQL from the SGA: inspect, then optimize
+                Assert.Equal(highlighted, Field<PanelControl>(welcome, "pnlInspect").BackColor);
+                Assert.Equal(Color.FromArgb(242, 253, 249), Field<PanelControl>(welcome, "pnlAIM").BackColor);
 
                 typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(Field<DevExpressHyperLinkEdit>(welcome, "lnkImpactAnalyzer"), new object[] { EventArgs.Empty });
                 Assert.Equal(ucMainTabs.LabModules.Impact, modules.ucMainTabs1.SelectedModule);
                 Assert.True(welcome.IsDisposed);
                 TParaComm.InitializeTParam();
-                Assert.Equal(3, TParaComm.Instance.LastShowWelcomeWindowTask);
+                Assert.Equal(6, TParaComm.Instance.LastShowWelcomeWindowTask);
             }
         }
 
