@@ -124,6 +124,21 @@ namespace Tests.Part002
         }
 
         [Fact]
+        public void RestoringLayoutsResetsTheBrowserBarAtOnce()
+        {
+            var bar = Field<Panel>(Modules.ucMainModules1, "ucWebBrowser1");
+            bar.Width = 250;
+            bar.Visible = true;
+            Open(d =>
+            {
+                Control<Button>(GoTo(d, "GeneralOptions"), "Restore default layouts").PerformClick();
+                Click(d, "btnCancel");
+            });
+            Assert.False(bar.Visible);
+            Assert.Equal(300, bar.Width);
+        }
+
+        [Fact]
         public void CancelKeepsTheOldValues()
         {
             Open(d =>

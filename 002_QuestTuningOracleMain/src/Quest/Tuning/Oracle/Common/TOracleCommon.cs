@@ -16,7 +16,8 @@ namespace Quest.Tuning.Oracle.Common
     /// </summary>
     public enum Layouts
     {
-      frmPreference
+      frmPreference,
+      MainBrowserBar
     }
 
     /// <summary>

@@ -196,7 +196,7 @@ namespace Quest.Tuning.Oracle.Common
 
   public class ucPrefCommBMF : ucPrefBase
   {
-    public ucPrefCommBMF() : base(PreferencesXML.PrefNav_Caption_TestForScalability)
+    public ucPrefCommBMF() : base(PreferencesXML.PrefNav_Caption_TestForScalability + ": ")
     {
     }
   }

@@ -147,6 +147,8 @@ namespace Quest.Tuning.Oracle.Main
     {
       if (aLayouts.Contains(TOracleCommon.Layouts.frmPreference))
         frmPreference.ResetDefaultLayout();
+      if (aLayouts.Contains(TOracleCommon.Layouts.MainBrowserBar))
+        ucMainModules1.ResetLayout();
     }
 
     /// <summary>
@@ -354,6 +356,16 @@ namespace Quest.Tuning.Oracle.Main
       ucWebBrowser1.Width = (int)bar.Attribute("Width");
       ucWebBrowser1.Visible = (bool)bar.Attribute("Visible");
       lnkAddress.Text = (string)bar.Attribute("Address");
+    }
+
+    /// <summary>
+    /// Puts the browser bar back as on a first start.
+    /// </summary>
+    public void ResetLayout()
+    {
+      ucWebBrowser1.Width = 300;
+      ucWebBrowser1.Visible = false;
+      lnkAddress.Text = string.Empty;
     }
 
     public void SaveLayout()
