@@ -139,6 +139,20 @@ namespace Tests.Part002
         }
 
         [Fact]
+        public void ALevelFillsThePagesBelowIt()
+        {
+            string[] quota = null;
+            Open(d =>
+            {
+                Control<ComboBox>(GoTo(d, "OptIntelligence"), null).SelectedItem = "1";
+                var page = GoTo(d, "OptQuota");
+                quota = page.grpContent.Controls[0].Controls.OfType<TextBox>().Select(t => t.Text).ToArray();
+                Click(d, "btnCancel");
+            });
+            Assert.Equal(new[] { "10", "4" }, quota);   // level 1: ALL_ROWS; ORDERED; FULL, INDEX
+        }
+
+        [Fact]
         public void CancelKeepsTheOldValues()
         {
             Open(d =>
