@@ -215,7 +215,11 @@ namespace DevExpress.XtraEditors
         public RepositoryItemComboBox Properties { get; }
 
         public void ShowPopup() => DroppedDown = true;
-        public void ClosePopup() => DroppedDown = false;
+        /// <summary>Closes the list; nothing to do once the editor is gone with its form.</summary>
+        public void ClosePopup()
+        {
+            if (!IsDisposed) DroppedDown = false;
+        }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
