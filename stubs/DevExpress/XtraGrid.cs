@@ -49,14 +49,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-        {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
-            FocusedRowHandle = focusedRowHandle;
-        }
-
-        public int PrevFocusedRowHandle { get; }
-        public int FocusedRowHandle { get; }
     }
 
     /// <summary>How a GridControl shows its data.</summary>
@@ -101,10 +93,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 int count = RowCount;
                 if (value >= count) value = count > 0 ? count - 1 : InvalidRowHandle;
                 if (value == focusedRowHandle) return;
-                int prev = focusedRowHandle;
                 focusedRowHandle = value;
                 GridControl?.ShowFocusedRow();
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, value));
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs());
             }
         }
 

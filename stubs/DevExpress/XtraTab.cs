@@ -45,16 +45,7 @@ namespace DevExpress.XtraTab
 
         internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
 
-        public int Count => pages.Count;
-        public XtraTabPage this[int index] => pages[index];
         public int IndexOf(XtraTabPage page) => pages.IndexOf(page);
-
-        public XtraTabPage Add(string text)
-        {
-            var page = new XtraTabPage { Text = text };
-            Add(page);
-            return page;
-        }
 
         public void Add(XtraTabPage page)
         {
@@ -98,12 +89,6 @@ namespace DevExpress.XtraTab
         {
             get => SelectedTab as XtraTabPage;
             set { SelectedTab = value; CheckSelection(); }
-        }
-
-        public int SelectedTabPageIndex
-        {
-            get => TabPages.IndexOf(SelectedTabPage);
-            set => SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] : null;
         }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
