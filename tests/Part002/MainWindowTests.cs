@@ -212,7 +212,7 @@ namespace Tests.Part002
                 Field<CheckBox>(dialog, "chkDefault").Checked = true;
                 Field<Button>(dialog, "btnOK").PerformClick();
             });
-            Assert.Equal("connected", TQPIProcessor.Process(QAITFeature.QAIT_TriggerQAITCHECKFY, null));
+            Assert.Equal("connected", TQPIProcessor.ProcessQAITRequest(QAITFeature.QAIT_TriggerQAITCHECKFY, null));
             TParaComm.InitializeTParam();
             Assert.Equal("PM_BatchOptimizer", TParaComm.Instance.SelectedOptimizationModule);
             Assert.True(TParaComm.Instance.IsSetSelectedOptimizationModuleAsDefault);

@@ -30,26 +30,17 @@ namespace Quest.Tuning.Common.Business
   public delegate string ProcessQAITRequestHandler(object aCommand, object aMessage);
 
   /// <summary>
-  /// Hands integration requests to the handler the main controller sets, once the main window
-  /// has hooked it up.
+  /// The handler of integration requests, which the main controller sets.
   /// </summary>
   public static class TQPIProcessor
   {
     public static ProcessQAITRequestHandler ProcessQAITRequest;
 
-    public static bool Hooked { get; private set; }
-
+    /// <summary>
+    /// The integrating tools' transport is not part of this program, so there is nothing to hook up.
+    /// </summary>
     public static void HookDelegate()
     {
-      Hooked = true;
-    }
-
-    /// <summary>
-    /// The handler's reply, or null while no handler is hooked up.
-    /// </summary>
-    public static string Process(QAITFeature aFeature, object aMessage)
-    {
-      return Hooked && ProcessQAITRequest != null ? ProcessQAITRequest(aFeature, aMessage) : null;
     }
   }
 }

@@ -21,11 +21,6 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
     /// </summary>
     public static Dictionary<ModuleVersionPair, int> ModuleDBVerUsage = new Dictionary<ModuleVersionPair, int>();
 
-    /// <summary>
-    /// The Oracle home of this machine, for the support bundle.
-    /// </summary>
-    public static string OracleHome;
-
     private static LicenseInfo FLaunchAppLicenseInfo;
 
     public static LicenseInfo LaunchAppLicenseInfo
@@ -47,7 +42,6 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
 
     public static void GetSupportBundleOracleHomeInfo()
     {
-      OracleHome = Environment.GetEnvironmentVariable("ORACLE_HOME") ?? string.Empty;
     }
 
     public static void AssignWindowHandle()
