@@ -3,13 +3,13 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList.Nodes;
-using Microsoft.Win32;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Oracle.Main;
 using Quest.Tuning.Preferences;
 using Xunit;
+using static Tests.Part002.StartTests;
 
 namespace Tests.Part002
 {
@@ -26,16 +26,14 @@ namespace Tests.Part002
 
         public PreferenceTests()
         {
-            Registry.CurrentUser.DeleteSubKeyTree(TParaBase.regHKCUParameter, false);
-            TParaComm.InitializeTParam();
+            FirstStart();
             Host.Controls.Add(Modules);
             Host.Show();
         }
 
         public void Dispose()
         {
-            Registry.CurrentUser.DeleteSubKeyTree(TParaBase.regHKCUParameter, false);
-            TParaComm.InitializeTParam();
+            FirstStart();
             Host.Dispose();
         }
 
@@ -69,9 +67,6 @@ namespace Tests.Part002
                 typeof(ucMainAllModules).GetMethod("ExecuteInUI", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Modules, new object[] { action.Value, message });
             timer.Dispose();
         }
-
-        static T Field<T>(object target, string name) =>
-            (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
 
         static TreeListNode Node(frmPreference dialog) => Field<DevExpressTreeList>(dialog, "trvNav").FocusedNode;
 

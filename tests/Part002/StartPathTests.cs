@@ -11,6 +11,7 @@ using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Oracle.Main;
 using Quest.Tuning.Preferences;
 using Xunit;
+using static Tests.Part002.StartTests;
 
 namespace Tests.Part002
 {
@@ -23,14 +24,6 @@ namespace Tests.Part002
         static void Call(string method)
         {
             typeof(Program).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        }
-
-        static void FirstStart(params string[] nameValues)
-        {
-            Registry.CurrentUser.DeleteSubKeyTree(TParaBase.regHKCUParameter, false);
-            for (int i = 0; i < nameValues.Length; i += 2)
-                TParaBase.SetKeyValue(TParaBase.regHKCUParameter, nameValues[i], nameValues[i + 1]);
-            TParaComm.InitializeTParam();
         }
 
         readonly System.Globalization.CultureInfo FUICulture = Thread.CurrentThread.CurrentUICulture;
