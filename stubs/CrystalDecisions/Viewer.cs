@@ -77,7 +77,7 @@ namespace CrystalDecisions.Windows.Forms
                 var grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
                 var fields = rows[0].GetType().GetProperties();
                 foreach (var field in fields)
-                    grid.Columns.Add(field.Name, field.Name);
+                    grid.Columns[grid.Columns.Add(field.Name, field.Name)].DefaultCellStyle.Format = field.PropertyType == typeof(double) ? "0.######" : "";
                 foreach (object row in rows)
                     grid.Rows.Add(fields.Select(f => f.GetValue(row, null)).ToArray());
                 box.Controls.Add(grid);
