@@ -123,7 +123,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         }
 
         public Section this[int index] { get { return sections[index]; } }
-        public int Count { get { return sections.Count; } }
         public IEnumerator<Section> GetEnumerator() { return sections.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
