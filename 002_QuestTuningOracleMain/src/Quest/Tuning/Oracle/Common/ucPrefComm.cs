@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Preferences;
 
@@ -84,7 +83,7 @@ namespace Quest.Tuning.Oracle.Common
   }
 
   /// <summary>
-  /// Trace setup. Its layout is kept for the dialog that shows it (CurrentModule).
+  /// Trace setup, shown in the dialog that CurrentModule names.
   /// </summary>
   public class ucTraceSetup : ucPrefBase
   {
@@ -95,11 +94,10 @@ namespace Quest.Tuning.Oracle.Common
     }
 
     /// <summary>
-    /// Forgets the layout saved for that dialog, so its default layout shows next time.
+    /// The page saves no layout of its own, so there is none to reset.
     /// </summary>
     public static void ResetDefaultLayout(TOracleCommon.Layouts aModule)
     {
-      Registry.CurrentUser.DeleteSubKeyTree(TParaBase.regHKCUParameter + @"\Layouts\" + aModule, false);
     }
   }
 
