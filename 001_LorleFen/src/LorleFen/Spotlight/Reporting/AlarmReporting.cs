@@ -162,7 +162,10 @@ namespace LorleFen.Spotlight.Reporting
                     logOpenedAt = logOpenedAt ?? entry.EntryTime;
                 else if (entry.EntryType == ReportingConstants.Entry_Type_Log_Closed)
                 {
-                    logActiveEntries.Add(new LogActiveEntry(logOpenedAt ?? config.ReportStartDate, entry.EntryTime));
+                    // A close with no open before it ends a period that ran from the report's start;
+                    // a second close in a row ends nothing.
+                    if (logOpenedAt != null || logActiveEntries.Count == 0)
+                        logActiveEntries.Add(new LogActiveEntry(logOpenedAt ?? config.ReportStartDate, entry.EntryTime));
                     logOpenedAt = null;
                 }
                 else
