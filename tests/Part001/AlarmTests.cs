@@ -70,10 +70,10 @@ namespace Tests.Part001
         [Fact]
         public void WorkingTimeIsTheTimeTheLogWasOpenWithinTheReportDates()
         {
-            // The log closes at 41031 without an open entry (open since the start), reopens from
-            // 41032 to 41033 (a second open changes nothing) and from 41035 to the end: 1 + 1 + 2.5
+            // The log closes at 41031 without an open entry (open since the start; a second close in
+            // a row changes nothing), reopens from 41032 to 41033 (a second open changes nothing) and from 41035 to the end: 1 + 1 + 2.5
             // days. H is raised from 41030.5 to the end, across both gaps; K only while closed.
-            var generator = Generate(Alarm(41031, "6"), Alarm(41032, "5"), Alarm(41032.5, "5"), Alarm(41033, "6"), Alarm(41035, "5"),
+            var generator = Generate(Alarm(41031, "6"), Alarm(41031.5, "6"), Alarm(41032, "5"), Alarm(41032.5, "5"), Alarm(41033, "6"), Alarm(41035, "5"),
                 Alarm(41030.5, "1", "H", "Medium"), Alarm(41033.5, "1", "K", "High"), Alarm(41034.5, "1", "K", "Normal", "High"));
             ReportDocument report = Run(generator, 0);
             AlarmStats h = Shown(report).Single(s => s.AlarmName == "H"), k = Shown(report).Single(s => s.AlarmName == "K");
