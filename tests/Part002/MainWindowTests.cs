@@ -49,7 +49,7 @@ namespace Tests.Part002
         /// <summary>
         /// Handles the first open form that matches once it shows, also inside a modal loop.
         /// </summary>
-        static void WhenShown(Func<Form, bool> match, Action<Form> handle)
+        internal static void WhenShown(Func<Form, bool> match, Action<Form> handle)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>

@@ -88,22 +88,17 @@ namespace Tests.Part002
             FirstStart();
             var modules = MainWindow();
             using (modules.ParentForm)
-            using (var timer = new Timer { Interval = 50, Enabled = true })
             {
                 string version = null;
                 Label licence = null;
                 bool licenceShown = false;
-                timer.Tick += (s, e) =>
+                WhenShown(f => f is frmAbout, about =>
                 {
-                    var about = Application.OpenForms.OfType<frmAbout>().FirstOrDefault();
-                    if (about == null)
-                        return;
-                    timer.Stop();
                     version = Field<Label>(about, "labVersion").Text;
                     licence = Field<Label>(about, "labExpDate");
                     licenceShown = licence.Visible;
                     about.Close();
-                };
+                });
                 Field<ContextMenuStrip>(modules, "mnuHelp").Items.Cast<ToolStripItem>().Last().PerformClick();   // About ...
 
                 Assert.Equal("Version " + Quest.Tuning.Common.Business.TBaseCommon.GetProductVersion(), version);
