@@ -8,7 +8,7 @@ out=$(mktemp)
 # The tests run with a home and temp folder of their own, so no earlier settings (the registry that
 # Mono keeps under $HOME) or running instance of the programs reach them.
 home=$(mktemp -d)
-HOME=$home TMPDIR=$home MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Tests.dll -noappdomain 2>&1 | tee "$out"
+HOME=$home TMPDIR=$home MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Tests.dll -noappdomain -parallel none 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 line=$(grep -E 'Total: [0-9]+' "$out" | tail -1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line"); errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")

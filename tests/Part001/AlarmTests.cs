@@ -1,11 +1,13 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using LorleFen.Spotlight.Reporting;
 using LorleFen.Spotlight.Reporting.Properties;
 using Quest.SoX.Reporting;
 using Xunit;
 using static Tests.Part001.ScrapeFiles;
+using static Tests.Part002.StartTests;
 
 namespace Tests.Part001
 {
@@ -90,16 +92,35 @@ namespace Tests.Part001
                 Alarm(41030, "1", "M", "Medium"), Alarm(41033, "1", "M", "Normal", "Medium"),
                 Alarm(41030, "1", "Q\"1", "High"), Alarm(41031, "1", "Q\"1", "Normal", "High"), Alarm(41030, "1", "S", "Information"), Alarm(41030.5, "1", "S", "Normal", "Information"));
             ReportDocument report = Run(generator, 1);
-            Func<FilterStyle, string[], string[]> choose = (style, selected) =>
+            bool keptOpen = false;
+            Func<FilterStyle, string[], bool> choose = (style, selected) =>
             {
-                generator.ApplyFilterSettingsToReport(report, new FilterSettings { Type = style, TopNCount = 2, Details = selected });
-                return NamesShown(report);
+                WhenShown(f => f is frmAlarmReportingFilter, dialog =>
+                {
+                    ((frmAlarmReportingFilter)dialog).CurrentFilterSettings = new FilterSettings { Type = style, TopNCount = 2, Details = selected };
+                    var message = selected?.Length == 0 ? NextMessage() : null;
+                    Field<Button>(dialog, "btnOK").PerformClick();
+                    if (message == null)
+                        return;
+                    Assert.Contains("Please select an item", message());
+                    keptOpen = dialog.DialogResult == DialogResult.None;
+                    Field<Button>(dialog, "btnCancel").PerformClick();
+                });
+                return generator.ApplyFilter(report, ReportingConstants.ReportObjName_SpotlightAllAlarms);
             };
 
-            Assert.Equal(new[] { "L", "M", "Q\"1", "S" }, choose(FilterStyle.None, null));
-            Assert.Equal(new[] { "M", "Q\"1" }, choose(FilterStyle.TopNValues, null));
-            Assert.Equal(new[] { "L", "M" }, choose(FilterStyle.TopNCustom, null));
-            Assert.Equal(new[] { "Q\"1", "S" }, choose(FilterStyle.Selected, new[] { "S", "Q\"1" }));
+            Assert.True(choose(FilterStyle.None, null));
+            Assert.Equal(new[] { "L", "M", "Q\"1", "S" }, NamesShown(report));
+            Assert.True(choose(FilterStyle.TopNValues, null));
+            Assert.Equal(new[] { "M", "Q\"1" }, NamesShown(report));
+            Assert.True(choose(FilterStyle.TopNCustom, null));
+            Assert.Equal(new[] { "L", "M" }, NamesShown(report));
+            Assert.True(choose(FilterStyle.Selected, new[] { "S", "Q\"1" }));
+            Assert.Equal(new[] { "Q\"1", "S" }, NamesShown(report));
+            // Selected with nothing ticked: OK warns and keeps the dialog open; Cancel keeps the rows.
+            Assert.False(choose(FilterStyle.Selected, new string[0]));
+            Assert.True(keptOpen);
+            Assert.Equal(new[] { "Q\"1", "S" }, NamesShown(report));
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Tests.Part001
             return report;
         }
 
-        static string[] SeriesShown(ReportDocument report)
+        internal static string[] SeriesShown(ReportDocument report)
         {
             return report.SelectedRows.Select(r => (string)r.GetType().GetProperty("SeriesName").GetValue(r, null)).Distinct().OrderBy(s => s).ToArray();
         }
@@ -71,7 +71,7 @@ namespace Tests.Part001
             var io = new IOReporting(config);
             waits.GenerateReports();
             io.GenerateReports();
-            ReportDocument waitsReport = Run(waits, 0), latency = Run(io, 1);
+            ReportDocument waitsReport = Run(waits, 0);
             waits.GenerateReports();
             io.GenerateReports();
 

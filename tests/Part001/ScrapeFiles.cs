@@ -32,6 +32,16 @@ namespace Tests.Part001
 
         static ReportConfiguration Configure(string scrapeBody, string alarmsBody, string[] drilldownIds)
         {
+            ReportConfiguration configuration = new ReportConfiguration();
+            configuration.Load(ConfigFile(scrapeBody, alarmsBody, drilldownIds));
+            return configuration;
+        }
+
+        /// <summary>
+        /// Writes the configuration, scrape and alarms files and gives the configuration's path.
+        /// </summary>
+        public static string ConfigFile(string scrapeBody, string alarmsBody, params string[] drilldownIds)
+        {
             string dir = Path.Combine(Path.GetTempPath(), "part001-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string scrape = Path.Combine(dir, "scrape.xml"), alarms = Path.Combine(dir, "alarms.xml"), config = Path.Combine(dir, "config.xml");
@@ -40,9 +50,7 @@ namespace Tests.Part001
             File.WriteAllText(config, "<ReportSettings><Drilldowns ReportTitle=\"Test\" ConnectionName=\"ORCL01\" ReportStartDate=\"41030.0\" ReportEndDate=\"41037.5\""
                 + " LogoLocation=\"\" AlarmsFileName=\"" + alarms + "\" ScrapeFileName=\"" + scrape + "\" ReportTraceEnabled=\"False\" ReportTraceLocation=\"" + dir + "/\">"
                 + string.Concat(drilldownIds.Select(id => "<Drilldown DrilldownID=\"" + id + "\"/>")) + "</Drilldowns></ReportSettings>");
-            ReportConfiguration configuration = new ReportConfiguration();
-            configuration.Load(config);
-            return configuration;
+            return config;
         }
 
         /// <summary>

@@ -66,7 +66,7 @@ namespace Tests.Part002
         /// <summary>
         /// The text of the next message box, which is then closed.
         /// </summary>
-        static Func<string> NextMessage()
+        internal static Func<string> NextMessage()
         {
             string text = null;
             WhenShown(f => f.GetType().Name == "MessageBoxForm", box =>

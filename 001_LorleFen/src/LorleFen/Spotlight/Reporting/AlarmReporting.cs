@@ -105,7 +105,7 @@ namespace LorleFen.Spotlight.Reporting
         /// record; top N by highest severity ranks each alarm by its highest severity, then by the
         /// time at it; top N by longest duration ranks the alarms by their total time raised.
         /// </summary>
-        internal void ApplyFilterSettingsToReport(ReportDocument report, FilterSettings filter)
+        private void ApplyFilterSettingsToReport(ReportDocument report, FilterSettings filter)
         {
             IEnumerable<string> alarmNames;
             switch (filter.Type)

@@ -160,8 +160,8 @@ namespace LorleFen.Spotlight.Reporting
         }
 
         /// <summary>
-        /// Appends one Waits row for each Value element of each Serie under the VirtualControl
-        /// named EventWaitsChart, and takes the series name from the Name attribute of the Serie.
+        /// Refills the list with one Waits row for each Value element of each Serie under the
+        /// VirtualControl named EventWaitsChart, and takes the series name from the Name attribute of the Serie.
         /// </summary>
         private void LoadWaitsFromXml(string fileName)
         {

@@ -254,7 +254,8 @@ namespace LorleFen.Spotlight.Reporting
         }
 
         /// <summary>
-        /// btnOK's DialogResult still closes the dialog after this handler. Clearing the flag makes
+        /// Sets the DialogResult that closes the dialog, after the check (under Mono a button's own
+        /// DialogResult closes it before this handler runs). Clearing the flag first makes
         /// FormClosing cancel that close, so the user can fix the selection.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
@@ -265,6 +266,7 @@ namespace LorleFen.Spotlight.Reporting
                 MessageBox.Show("Please select an item to filter the chart information on.", "No Filter items selected.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 CloseFilterDlg = false;
             }
+            DialogResult = DialogResult.OK;
         }
 
         private void radShowTopNByHighestSeverity_CheckedChanged(object sender, EventArgs e)

@@ -39,12 +39,12 @@ namespace LorleFen.Spotlight.Reporting
 
         private void lnkZip_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", e.Link.LinkData.ToString()) { UseShellExecute = false });
         }
 
         private void lnkMSI_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", e.Link.LinkData.ToString()) { UseShellExecute = false });
         }
     }
 }

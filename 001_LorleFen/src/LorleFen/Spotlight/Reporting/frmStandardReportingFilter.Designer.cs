@@ -103,7 +103,6 @@ namespace LorleFen.Spotlight.Reporting
             this.btnSelectNone.Click += new System.EventHandler(this.btnSelectNone_Click);
             // btnOK
             resources.ApplyResources(this.btnOK, "btnOK");
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.helpProvider1.SetHelpKeyword(this.btnOK, resources.GetString("btnOK.HelpKeyword"));
             this.helpProvider1.SetHelpNavigator(this.btnOK, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("btnOK.HelpNavigator"))));
             this.helpProvider1.SetHelpString(this.btnOK, resources.GetString("btnOK.HelpString"));

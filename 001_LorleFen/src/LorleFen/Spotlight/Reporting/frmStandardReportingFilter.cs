@@ -190,13 +190,15 @@ namespace LorleFen.Spotlight.Reporting
         private void btnOK_Click(object sender, EventArgs e)
         {
             // Selected with nothing checked keeps the dialog open, so OK never closes it in that
-            // state.
+            // state. The close starts here, after the check, as under Mono a button's own
+            // DialogResult closes the dialog before its Click handler runs.
             if (this.Filter == FilterStyle.Selected && this.CheckedItems.Count() == 0)
             {
                 MessageBox.Show("Please select an item to filter the chart information on.",
                             "No Filter items selected.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.CloseFilterDlg = false;
             }
+            this.DialogResult = DialogResult.OK;
         }
 
         private void frmStandardReportingFilter_FormClosing(object sender, FormClosingEventArgs e)
