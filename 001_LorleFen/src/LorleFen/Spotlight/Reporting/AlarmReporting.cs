@@ -89,13 +89,15 @@ namespace LorleFen.Spotlight.Reporting
         public bool ApplyFilter(ReportDocument report, string reportName)
         {
             int i = Array.IndexOf(reportObjectNames, reportName);
-            frmAlarmReportingFilter far = new frmAlarmReportingFilter(reportNames[i]);
-            far.FilterList = (from stats in alarmStatsList select stats.AlarmName).Distinct().ToList();
-            far.CurrentFilterSettings = currentFilters[i];
-            if (far.ShowDialog() != DialogResult.OK)
-                return false;
-            currentFilters[i] = far.CurrentFilterSettings;
-            currentFilters[i].Details = currentFilters[i].Details.ToList();
+            using (frmAlarmReportingFilter far = new frmAlarmReportingFilter(reportNames[i]))
+            {
+                far.FilterList = (from stats in alarmStatsList select stats.AlarmName).Distinct().ToList();
+                far.CurrentFilterSettings = currentFilters[i];
+                if (far.ShowDialog() != DialogResult.OK)
+                    return false;
+                currentFilters[i] = far.CurrentFilterSettings;
+                currentFilters[i].Details = currentFilters[i].Details.ToList();
+            }
             ApplyFilterSettingsToReport(report, currentFilters[i]);
             return true;
         }

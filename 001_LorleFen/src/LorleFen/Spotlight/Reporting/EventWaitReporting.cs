@@ -90,6 +90,9 @@ namespace LorleFen.Spotlight.Reporting
                 this.ApplyCurrentFilterSettingsToReport(report);
                 retValue = true;
             }
+            // Under Mono a dialog left to the finalizer (and the warning box it owns) lays out its
+            // owner while the program exits, which then fails.
+            fsr.Dispose();
             return retValue;
         }
 

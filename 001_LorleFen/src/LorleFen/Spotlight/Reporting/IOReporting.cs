@@ -465,6 +465,7 @@ namespace LorleFen.Spotlight.Reporting
                     ApplyCurrentFilterSettingsToReport(report, "Quest_SoX_Reporting_IOServiceTimes.SeriesName", GetOrderedListOfServiceTimes(), currentFilters["SpotlightIOThroughputRequests"]);
                     applied = true;
                 }
+                filter.Dispose();
             }
             else if (reportName == "SpotlightIOThroughputTransferRates")
             {
@@ -478,6 +479,7 @@ namespace LorleFen.Spotlight.Reporting
                     ApplyCurrentFilterSettingsToReport(report, "Quest_SoX_Reporting_IOThroughputTransferRates.SeriesName", GetOrderedListOfIOThroughputTransferRates(), currentFilters["SpotlightIOThroughputTransferRates"]);
                     applied = true;
                 }
+                filter.Dispose();
             }
             else if (reportName == "SpotlightIOLatency")
             {
@@ -491,6 +493,7 @@ namespace LorleFen.Spotlight.Reporting
                     ApplyCurrentFilterSettingsToReport(report, "Quest_SoX_Reporting_IOLatencyTimes.SeriesName", GetOrderedListOfLatencyTimes(), currentFilters["SpotlightIOLatency"]);
                     applied = true;
                 }
+                filter.Dispose();
             }
             else if (reportName == "SpotlightIOTotalServiceTimes")
             {
@@ -504,6 +507,7 @@ namespace LorleFen.Spotlight.Reporting
                     ApplyCurrentFilterSettingsToReport(report, "Quest_SoX_Reporting_IOTotalServiceTimes.SeriesName", GetOrderedListOfIOTotalServiceTimes(), currentFilters["SpotlightIOTotalServiceTimes"]);
                     applied = true;
                 }
+                filter.Dispose();
             }
             return applied;
         }
