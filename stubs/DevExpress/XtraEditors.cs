@@ -326,7 +326,7 @@ namespace DevExpress.XtraEditors
                 OpenLinkTarget(link);
         }
 
-        /// <summary>Opens the link with the system's handler for it.</summary>
-        protected virtual void OpenLinkTarget(string link) => Process.Start(link);
+        /// <summary>Opens the link with the desktop's handler for it (xdg-open).</summary>
+        protected virtual void OpenLinkTarget(string link) => Process.Start(new ProcessStartInfo("xdg-open", link) { UseShellExecute = false });
     }
 }

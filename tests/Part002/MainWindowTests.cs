@@ -22,6 +22,24 @@ namespace Tests.Part002
     {
         static readonly string Temp = Path.Combine(Path.GetTempPath(), "part002-main-" + Guid.NewGuid().ToString("N"));
 
+        /// <summary>
+        /// The file where a script of the tests' own, first on PATH as xdg-open, writes the
+        /// addresses it is given.
+        /// </summary>
+        static readonly string Opened = InstallXdgOpen();
+
+        static string InstallXdgOpen()
+        {
+            string bin = Path.Combine(Temp, "bin"), script = Path.Combine(bin, "xdg-open");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(script, "#!/bin/sh\necho \"$@\" >> '" + Path.Combine(Temp, "opened.txt") + "'\n");
+            Process.Start("chmod", "+x " + script).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return Path.Combine(Temp, "opened.txt");
+        }
+
+        static void PumpUntilOpened(string address) => PumpUntil(() => File.Exists(Opened) && File.ReadAllText(Opened).Contains(address));
+
         static T BaseField<T>(Type type, object target, string name)
         {
             return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
@@ -136,16 +154,16 @@ namespace Tests.Part002
             var modules = Modules(form);
             modules.SelectAndOpenTab(ucMainTabs.LabModules.Inspector);
             Call(typeof(frmMain), form, "frmMain_KeyUp", form, new KeyEventArgs(Keys.F1));
-            Assert.Contains("help/?context=450564", Log());
+            PumpUntilOpened("help/?context=450564");
 
             modules.SelectAndOpenTab(ucMainTabs.LabModules.Scanner);
             Call(typeof(ucMainTabs), modules.ucMainTabs1, "btnHelp_Click", null, EventArgs.Empty);
             BaseField<ContextMenuStrip>(typeof(ucMainAllModules), modules, "mnuHelp").Items[0].PerformClick();
-            Assert.Contains("help/?context=450625", Log());
+            PumpUntilOpened("help/?context=450625");
 
             BaseField<TextBox>(typeof(ucCommonTabControl), modules.ucMainTabs1, "edtSearch").Text = "explain plan";
             Call(typeof(ucCommonTabControl), modules.ucMainTabs1, "DoSearch");
-            Assert.Contains("Opening https://www.google.com/search?q=explain%20plan", Log());
+            PumpUntilOpened("https://www.google.com/search?q=explain%20plan");
             form.Close();
             TLogMessage.WriteToLogFile = false;
         }

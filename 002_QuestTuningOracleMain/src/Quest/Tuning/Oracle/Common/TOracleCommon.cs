@@ -60,14 +60,15 @@ namespace Quest.Tuning.Oracle.Common
     }
 
     /// <summary>
-    /// Opens a web address in the user's browser; a failure is logged.
+    /// Opens a web address in the user's browser through xdg-open (under Mono, Process.Start of
+    /// an address finds no handler); a failure is logged.
     /// </summary>
     public static void ShowWebPage(string aAddress)
     {
       TLogMessage.SendLog(LogCategory.Appl, "Opening {0}", aAddress);
       try
       {
-        System.Diagnostics.Process.Start(aAddress);
+        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", aAddress) { UseShellExecute = false });
       }
       catch (System.Exception e)
       {
