@@ -62,8 +62,6 @@ namespace Tests.Part002
 
         static ucMainAllModules Modules(frmMain form) => Field<ucMainAllModules>(form, "ucMainAllModules1");
 
-        static string Log() => File.Exists(Path.Combine(Temp, "QuestTuningOracleMain.log")) ? File.ReadAllText(Path.Combine(Temp, "QuestTuningOracleMain.log")) : "";
-
         /// <summary>
         /// Handles the first open form that matches once it shows, also inside a modal loop.
         /// </summary>
@@ -186,16 +184,17 @@ namespace Tests.Part002
         }
 
         [Fact]
-        public void SecondStartHandsItsLaunchToTheFirst()
+        public void SecondStartHandsItsRequestToTheFirstEvenBeforeItsWindowIsUp()
         {
-            var form = ShowMain();
+            Assert.False(TSingleton.Instance.IsRunning());   // the first start claims the instance
             string exe = typeof(frmMain).Assembly.Location;
-            using (var second = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" -request") { UseShellExecute = false }))
+            using (var second = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" <OpenModule>Inspector</OpenModule>") { UseShellExecute = false }))
             {
                 Assert.True(second.WaitForExit(60000));
                 Assert.Equal(0, second.ExitCode);
             }
-            PumpUntil(() => Log().Contains("Launch handed over: -request"));
+            var form = ShowMain();
+            PumpUntil(() => Modules(form).ucMainTabs1.SelectedModule == ucMainTabs.LabModules.Inspector);
             Assert.True(TCmdLineProcessor.QAITRequest);
             form.Close();
         }
@@ -224,13 +223,15 @@ namespace Tests.Part002
         public void IntegrationRequestAsksForTheModuleAndKeepsItAsDefault()
         {
             var form = ShowMain();
-            new QueueController { Reply = "connected" };
+            var queue = new QueueController();
             WhenShown(f => f is frmQAITOptimizeSQLOption, dialog =>
             {
                 Field<CheckBox>(dialog, "chkDefault").Checked = true;
                 Field<Button>(dialog, "btnOK").PerformClick();
             });
-            Assert.Equal("connected", TQPIProcessor.ProcessQAITRequest(QAITFeature.QAIT_TriggerQAITCHECKFY, null));
+            string launch = HandOver("<QAIT_TriggerQAITCHECKFY/>");
+            PumpUntil(() => !File.Exists(launch));
+            Assert.Equal(QAITFeature.OT_CheckMDBConnection, queue.LastRequest);
             TParaComm.InitializeTParam();
             Assert.Equal("PM_BatchOptimizer", TParaComm.Instance.SelectedOptimizationModule);
             Assert.True(TParaComm.Instance.IsSetSelectedOptimizationModuleAsDefault);

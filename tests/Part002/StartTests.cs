@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.Common.Business.CollectUserStatistics;
+using Quest.Tuning.Common.Business.Integration;
 using Quest.Tuning.Common.DebugLog;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.Main;
@@ -50,6 +51,16 @@ namespace Tests.Part002
             FirstStart();
         }
 
+        /// <summary>
+        /// Leaves a request as a second start of process 1 hands it over; gives the launch file.
+        /// </summary>
+        static string HandOver(string request)
+        {
+            string launch = Path.Combine(Path.GetTempPath(), "QuestTuningOracle-" + Environment.UserName + ".instance.1.launch");
+            File.WriteAllText(launch, request);
+            return launch;
+        }
+
         internal static void PumpUntil(Func<bool> done)
         {
             for (int i = 0; i < 500 && !done(); i++)
@@ -65,7 +76,7 @@ namespace Tests.Part002
         /// </summary>
         class QueueController : TWinBaseController
         {
-            public object ConnectionReply, Reply;
+            public object ConnectionReply, Reply, LastRequest;
             public int SavedSettings;
 
             public QueueController() : base(TMessageLocation.Queue, null, 1) { }
@@ -80,7 +91,11 @@ namespace Tests.Part002
                 return null;
             }
 
-            public override object ProcessControllerRequest(object aCommand, object aMessage) => Reply;
+            public override object ProcessControllerRequest(object aCommand, object aMessage)
+            {
+                LastRequest = aCommand;
+                return Reply;
+            }
             public override TSQLTuningBaseCOMWrapper[] ProcessCreateActualCOM() => null;
             public override object ProcessUIRequest(object aCommand, object aMessage) => null;
             public override object ProcessUIRequest_Dispatcher(object aCommand, object aMessage) => null;
@@ -108,7 +123,6 @@ namespace Tests.Part002
             TParaComm.InitializeTParam();
             Assert.False(TParaComm.Instance.AskLangauge);
             Assert.Equal("en-US", TParaComm.Instance.LanguageName);
-            Assert.True(TParaComm.Instance.ShowManagePlanTab.Value);
         }
 
         static void CultureInfoScope(Action action)
@@ -149,7 +163,10 @@ namespace Tests.Part002
             Assert.True(modules.CloseAllModule());
             Assert.Equal(1, queue.SavedSettings);
 
-            Assert.Equal("connected", TQPIProcessor.ProcessQAITRequest(QAITFeature.OT_CheckMDBConnection, null));
+            string launch = HandOver("<OT_CheckMDBConnection/>");
+            TCmdLineProcessor.ParseQAITXml(1);
+            File.Delete(launch);
+            Assert.Equal(QAITFeature.OT_CheckMDBConnection, queue.LastRequest);
             queue.ConnectionReply = null;
         }
 

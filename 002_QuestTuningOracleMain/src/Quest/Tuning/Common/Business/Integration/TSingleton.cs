@@ -3,14 +3,16 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Xml;
+using System.Xml.Linq;
 using Quest.Tuning.Common.Business.DebugLog;
 using Quest.Tuning.Common.DebugLog;
 
 namespace Quest.Tuning.Common.Business.Integration
 {
   /// <summary>
-  /// Keeps one running instance per user: the first instance records its process id in a file
-  /// while its main window is up.
+  /// Keeps one running instance per user: the first instance claims a file with its process id
+  /// when it checks for another, and releases it when its main window closes.
   /// </summary>
   public class TSingleton
   {
@@ -36,19 +38,50 @@ namespace Quest.Tuning.Common.Business.Integration
       return Environment.GetCommandLineArgs().Length <= 1;
     }
 
+    /// <summary>
+    /// Claims the instance file, created exclusively, for this process; false once claimed. A
+    /// file whose process has ended is taken over; one just created is read again until it holds
+    /// its process id.
+    /// </summary>
     public bool IsRunning()
     {
-      int pid;
-      if (!File.Exists(InstanceFile) || !int.TryParse(File.ReadAllText(InstanceFile), out pid) || pid == Process.GetCurrentProcess().Id)
-        return false;
-      try
+      for (int attempt = 0; ; attempt++)
       {
-        return !Process.GetProcessById(pid).HasExited;
+        try
+        {
+          using (StreamWriter writer = new StreamWriter(new FileStream(InstanceFile, FileMode.CreateNew)))
+            writer.Write(Process.GetCurrentProcess().Id);
+          return false;
+        }
+        catch (IOException) when (File.Exists(InstanceFile))
+        {
+        }
+        int pid;
+        if (!int.TryParse(File.ReadAllText(InstanceFile), out pid) && attempt < 10)
+        {
+          System.Threading.Thread.Sleep(100);
+          continue;
+        }
+        if (pid == Process.GetCurrentProcess().Id)
+          return false;
+        try
+        {
+          if (!Process.GetProcessById(pid).HasExited)
+            return true;
+        }
+        catch (ArgumentException)
+        {
+        }
+        File.Delete(InstanceFile);
       }
-      catch (ArgumentException)
-      {
-        return false;
-      }
+    }
+
+    /// <summary>
+    /// The request that the launch of that process handed over.
+    /// </summary>
+    public string LaunchRequest(int aProcessId)
+    {
+      return File.ReadAllText(InstanceFile + "." + aProcessId + ".launch");
     }
 
     /// <summary>
@@ -81,11 +114,11 @@ namespace Quest.Tuning.Common.Business.Integration
       foreach (string launch in Directory.GetFiles(Path.GetTempPath(), Path.GetFileName(InstanceFile) + ".*.launch"))
       {
         string arguments = File.ReadAllText(launch);
-        File.Delete(launch);
         TLogMessage.SendLog(LogCategory.Appl, "Launch handed over: {0}", arguments);
         TWin32API.ForceForegroundWindow(FHandle);
         if (arguments != string.Empty)
           TCmdLineProcessor.ParseQAITXml(int.Parse(Path.GetExtension(Path.GetFileNameWithoutExtension(launch)).Substring(1)));
+        File.Delete(launch);
       }
     }
 
@@ -118,10 +151,31 @@ namespace Quest.Tuning.Common.Business.Integration
       LaunchOriginUsage[aOrigin] = count + 1;
     }
 
+    /// <summary>
+    /// Acts on the request that the launch of process aRequest handed over: an
+    /// &lt;OpenModule&gt;Name&lt;/OpenModule&gt; goes to the main controller as the engine's message
+    /// does; an element named by a QAITFeature, whose text is the message, goes to the handler
+    /// of integration requests.
+    /// </summary>
     public static void ParseQAITXml(int aRequest)
     {
       QAITRequest = true;
-      TLogMessage.SendLog(LogCategory.Appl, "Integration request {0}", aRequest);
+      string request = TSingleton.Instance.LaunchRequest(aRequest);
+      TLogMessage.SendLog(LogCategory.Appl, "Integration request {0}: {1}", aRequest, request);
+      XElement element;
+      QAITFeature feature;
+      try
+      {
+        element = XElement.Parse(request);
+      }
+      catch (XmlException)
+      {
+        return;
+      }
+      if (element.Name == "OpenModule")
+        Quest.Tuning.Oracle.Main.TMainController.getMainController(null).ProcessEngineRequest(null, null, request);
+      else if (Enum.TryParse(element.Name.LocalName, out feature))
+        TQPIProcessor.ProcessQAITRequest(feature, element.Value == string.Empty ? null : element.Value);
     }
 
     /// <summary>
