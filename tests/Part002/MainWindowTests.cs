@@ -48,12 +48,11 @@ namespace Tests.Part002
         /// <summary>
         /// Shows the main window as the program does, with the log written to Temp.
         /// </summary>
-        static frmMain ShowMain(params string[] nameValues)
+        internal static frmMain ShowMain(params string[] nameValues)
         {
             FirstStart(new[] { "ShowNotifyOptInWindow", "F", "LogFilePath", Temp, "ApplicationDataDirectory", Temp }.Concat(nameValues).ToArray());
             Call(Program, null, "SetLogging");
-            SplashLib.CreateSplash();
-            System.Threading.Thread.Sleep(1000);
+            SplashShown();
             var form = new frmMain();
             form.Show();
             PumpUntil(() => Modules(form).ucMainTabs1.SelectedModule == ucMainTabs.LabModules.SQLTuning);

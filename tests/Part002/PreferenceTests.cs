@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList.Nodes;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
-using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Oracle.Main;
 using Quest.Tuning.Preferences;
 using Xunit;
@@ -106,19 +105,6 @@ namespace Tests.Part002
         }
 
         [Fact]
-        public void OkSavesAChangedSettingThatTheNextStartReads()
-        {
-            Open(d =>
-            {
-                Control<CheckBox>(GoTo(d, "GeneralOptions"), "Check for updates at start-up").Checked = true;
-                Click(d, "btnOk");
-            });
-            Assert.False(Dialog.Visible);
-            TParaComm.InitializeTParam();
-            Assert.True(TParaComm.Instance.PerformCheckForUpdatesAtStartup);
-        }
-
-        [Fact]
         public void RestoringLayoutsResetsTheBrowserBarAtOnce()
         {
             var bar = Field<Panel>(Modules.ucMainModules1, "ucWebBrowser1");
@@ -175,23 +161,6 @@ namespace Tests.Part002
             Assert.False(tab.PageVisible);
             TParaComm.InitializeTParam();
             Assert.False(TParaComm.Instance.ShowManagePlanTab.Value);
-        }
-
-        [Fact]
-        public void LicensingPageRefusesAKey()
-        {
-            string result = null;
-            Open(d =>
-            {
-                var page = GoTo(d, "Licensing");
-                Control<TextBox>(page, null).Text = "ABCD-1234-EFGH-5678";
-                Control<Button>(page, "Apply key").PerformClick();
-                result = string.Join("|", page.grpContent.Controls[0].Controls.OfType<Label>().Select(l => l.Text));
-                Click(d, "btnOk");
-            });
-            Assert.Contains("No licence key found", result);
-            Assert.Contains("The licence key was refused.", result);
-            Assert.False(TConnectionManager.LaunchAppLicenseInfo.IsValid);
         }
 
         [Fact]

@@ -143,8 +143,7 @@ namespace Tests.Part002
             Call("RefreshUserExperience");
             UserStatisticsCollector.Initialize("p", "s", "v", "t", new System.Collections.Generic.Dictionary<string, string>());
             UserStatisticsCollector.Instance.AllowCollectUserStatistics = Program.DotCollectUserExperienceCheck();
-            SplashLib.CreateSplash();
-            Thread.Sleep(1000);
+            SplashShown();
 
             var main = new frmMain();
             var shown = CloseWindowsWhile(() =>

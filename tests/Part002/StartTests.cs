@@ -44,6 +44,19 @@ namespace Tests.Part002
         }
 
         /// <summary>
+        /// Stands for the splash that the start shows before the main window, whose Shown handler
+        /// ends it, without the splash's own thread: under Mono that thread's message loop and the
+        /// test's race in the X11 driver (Hwnd.AddInvalidArea) and can end the run. The splash
+        /// itself is shown by SplashShowsTheLicenceLine.
+        /// </summary>
+        internal static void SplashShown()
+        {
+            var splash = new Thread(() => { });
+            splash.Start();
+            typeof(SplashLib).GetField("threadSplash", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, splash);
+        }
+
+        /// <summary>
         /// Leaves the settings as on a first start, so no test's values stay for the program.
         /// </summary>
         public void Dispose()
@@ -190,8 +203,7 @@ namespace Tests.Part002
             FirstStart("ShowManagePlanTab", "F", "ShowNotifyOptInWindow", "F");
             UserStatisticsCollector.Initialize("p", "s", "v", "t", new System.Collections.Generic.Dictionary<string, string>());
             UserStatisticsCollector.Instance.AllowCollectUserStatistics = true;
-            SplashLib.CreateSplash();
-            Thread.Sleep(1000);
+            SplashShown();
             var form = new frmMain();
             form.Show();
             var tabs = Field<ucMainAllModules>(form, "ucMainAllModules1").ucMainTabs1;

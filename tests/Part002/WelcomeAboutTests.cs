@@ -38,19 +38,20 @@ namespace Tests.Part002
         }
 
         [Fact]
-        public void WelcomeWindowOpensBesideTheMainWindowAndKeepsItsBoxUnticked()
+        public void WelcomeWindowKeepsItsChoicesWhenTheMainWindowClosesFirst()
         {
-            FirstStart();
-            var modules = MainWindow();
-            modules.ShowWelcomeWindow();   // returns at once: the window is not modal
+            var form = ShowMain();
+            Field<ucMainAllModules>(form, "ucMainAllModules1").ShowWelcomeWindow();   // returns at once: the window is not modal
             var welcome = OpenWelcomeWindow();
             Assert.True(welcome.Visible);
             Field<CheckEdit>(welcome, "chkShowWelcome").Checked = false;
-            welcome.Close();
-            modules.ParentForm.Close();
+            Field<DevExpressGridView>(welcome, "grdViewTaskList").FocusedRowHandle = 6;
+            form.Close();
 
+            Assert.True(welcome.IsDisposed);
             TParaComm.InitializeTParam();   // what the next start reads
             Assert.False(TParaComm.Instance.ShowWelcomeWindow || TParaComm.Instance.ShowWelcomeWindowForFirstLaunch);
+            Assert.Equal(6, TParaComm.Instance.LastShowWelcomeWindowTask);
         }
 
         [Fact]

@@ -167,11 +167,16 @@ namespace Quest.Tuning.Oracle.Main
     }
 
     /// <summary>
-    /// Asks every module whether the program may close.
+    /// Asks every module whether the program may close; when it may, closes the welcome window,
+    /// which saves its choices as it closes (under Mono an owned form gets no FormClosing when its
+    /// owner closes).
     /// </summary>
     public bool CloseAllModule()
     {
-      return (bool)FMainController.ProcessUIRequest(TMainUIActions.Main_Closing, null);
+      bool allowed = (bool)FMainController.ProcessUIRequest(TMainUIActions.Main_Closing, null);
+      if (allowed && FWelcomeWindow != null && !FWelcomeWindow.IsDisposed)
+        FWelcomeWindow.Close();
+      return allowed;
     }
 
     /// <summary>
