@@ -164,7 +164,8 @@ namespace LorleFen.Spotlight.Reporting
 
         /// <summary>
         /// Refills the list with one Waits row for each Value element of each Serie under the
-        /// VirtualControl named EventWaitsChart, and takes the series name from the Name attribute of the Serie.
+        /// VirtualControl named EventWaitsChart, and takes the series name from the Name attribute
+        /// of the Serie.
         /// </summary>
         private void LoadWaitsFromXml(string fileName)
         {
