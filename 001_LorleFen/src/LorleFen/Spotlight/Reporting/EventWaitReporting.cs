@@ -118,10 +118,11 @@ namespace LorleFen.Spotlight.Reporting
                         // Doubling quotes escapes them inside a Crystal string literal, and null
                         // is written as an empty string: a series a"b is written "a""b".
                         sb.AppendFormat("\"{0}\"", (filterItem ?? "").Replace("\"", "\"\""));
-                        // A comma follows every item except the last, which closes the list, so
-                        // items A and B give in ["A","B"].
-                        sb.Append((cnt++ < filterCount - 1) ? "," : "]");
+                        // A comma follows every item except the last, and the bracket closes the
+                        // list after the loop, so items A and B give in ["A","B"] and no items in [].
+                        sb.Append((cnt++ < filterCount - 1) ? "," : "");
                     }
+                    sb.Append("]");
                     report.RecordSelectionFormula = sb.ToString();
                     break;
                 default:

@@ -85,11 +85,13 @@ namespace LorleFen.Spotlight.Reporting
                 dlg.Details = sErrorTitle;
                 dlg.ShowDetails = false;
                 dlg.ShowDialog();
+                dlg.Dispose();
             }
             else
             {
                 frmReportRuntime dlg = new frmReportRuntime();
                 dlg.ShowDialog();
+                dlg.Dispose();
             }
         }
     }

@@ -358,10 +358,11 @@ namespace LorleFen.Spotlight.Reporting
                     {
                         sb.AppendFormat("\"{0}\"", s);
                         // A comma goes after every name but the last, and the closing bracket
-                        // after the last one. For Details holding "a" and "b", this gives {F} in
-                        // ["a","b"].
-                        sb.Append(i++ < num - 1 ? "," : "]");
+                        // after the loop. For Details holding "a" and "b", this gives {F} in
+                        // ["a","b"], and for no names {F} in [].
+                        sb.Append(i++ < num - 1 ? "," : "");
                     }
+                    sb.Append("]");
                     report.RecordSelectionFormula = sb.ToString();
                     break;
                 // Top-N mode takes names from orderedlist, which is sorted by summed value,

@@ -135,7 +135,7 @@ namespace Quest.SoX.Reporting
                     m = "";
 
                     if (includeThreadInfo)
-                        m = Thread.CurrentThread.ManagedThreadId.ToString() + " | " + DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss.fffffff") + " | ";
+                        m = Thread.CurrentThread.ManagedThreadId.ToString() + " | " + DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss.fffffff") + " | ";
 
                     // GetBytes never emits the byte-order mark, even with UTF8Encoding(true), so
                     // no mark is inserted between appended lines.
