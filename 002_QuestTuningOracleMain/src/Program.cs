@@ -407,6 +407,7 @@ namespace Quest.Tuning.Oracle.Main
                 Form frmExp = new frmUserExperience();
                 frmExp.ShowInTaskbar = true;
                 frmExp.ShowDialog();
+                frmExp.Dispose();
             }
 
         }

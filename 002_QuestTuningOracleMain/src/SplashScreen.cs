@@ -176,6 +176,8 @@ namespace Quest.Tuning.Oracle.Main
     {
         private static frmSplash SplashScreen;
         private static Thread threadSplash;
+        // Set once the splash has its window, so KillSplash can close it on the splash thread.
+        private static ManualResetEvent splashLoaded = new ManualResetEvent(false);
 
         private static void ShowSplash()
         {
@@ -183,6 +185,7 @@ namespace Quest.Tuning.Oracle.Main
             // using block disposes it.
             using (SplashScreen = new frmSplash())
             {
+                SplashScreen.Load += delegate { splashLoaded.Set(); };
                 SplashScreen.BringToFront();
                 SplashScreen.ShowDialog();
             }
@@ -201,6 +204,8 @@ namespace Quest.Tuning.Oracle.Main
 
         public static void KillSplash()
         {
+            // A splash that is still starting is waited for, so it is closed and not left open.
+            splashLoaded.WaitOne();
             if (SplashScreen != null)
             {
                 SplashScreen.SelfDispose();

@@ -54,6 +54,8 @@ namespace Quest.Tuning.Oracle.Main
       // A module that refuses to close keeps the form open; the layout above is saved in either
       // case.
       e.Cancel = !this.ucMainAllModules1.CloseAllModule();
+      if (e.Cancel)
+        return;
 
       // Notify AETP that this application is closing itself
       TCmdLineProcessor.NotifyTargetClosing();

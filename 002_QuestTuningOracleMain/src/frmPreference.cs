@@ -312,7 +312,7 @@ namespace Quest.Tuning.Oracle.Main
             TLogMessage.EnterMethod(LogCategory.Debug, "Enter method: Preference_Load");
             try
             {
-                dataSet1.Clear();
+                dataSet1.Tables.Clear();
                 trvNav.ClearNodes();
                 trvNav.BeginUpdate();
                 DefineNav();
@@ -1056,6 +1056,10 @@ namespace Quest.Tuning.Oracle.Main
         private void IndexIntChangeEvent(string aIndexInt)
         {
             TLogMessage.SendLog(LogCategory.Debug, "Index Expert - Intelligence : IndexIntChangeEvent");
+            // An intelligence change can arrive before the options page exists, for example through
+            // UpdateIntelligenceLevel, so the index pages are created first.
+            if (prefIndexOpt == null)
+                this.LoadIndexIntelligenceControls("", null);
             prefIndexOpt.UpdateControl(aIndexInt);
         }
 

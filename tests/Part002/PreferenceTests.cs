@@ -134,6 +134,32 @@ namespace Tests.Part002
         }
 
         [Fact]
+        public void ADialogShownAgainRebuildsItsTreeAndALevelSetFromOutsideReachesTheIndexPages()
+        {
+            using (var dialog = new frmPreference(ucMainTabs.LabModules.SQLTuning, null))
+            {
+                var shown = new string[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    int show = i;
+                    WhenShown(f => f == dialog, f => { shown[show] = Content(dialog); dialog.Close(); });
+                    dialog.ShowDialog();
+                }
+                Assert.Equal(new[] { "OptIntelligence", "OptIntelligence" }, shown);
+
+                string options = null;
+                WhenShown(f => f == dialog, f =>
+                {
+                    dialog.UpdateIntelligenceLevel("2", "3");
+                    options = GoTo(dialog, "IndexOptions").grpContent.Text;
+                    dialog.Close();
+                });
+                dialog.ShowDialog();
+                Assert.EndsWith("(intelligence level 2)", options);
+            }
+        }
+
+        [Fact]
         public void CancelKeepsTheOldValues()
         {
             Open(d =>

@@ -54,6 +54,7 @@ namespace Tests.Part002
             var splash = new Thread(() => { });
             splash.Start();
             typeof(SplashLib).GetField("threadSplash", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, splash);
+            ((ManualResetEvent)typeof(SplashLib).GetField("splashLoaded", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Set();
         }
 
         /// <summary>
