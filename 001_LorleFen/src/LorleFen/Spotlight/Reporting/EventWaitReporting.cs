@@ -37,7 +37,7 @@ namespace LorleFen.Spotlight.Reporting
             return 1;
         }
 
-        public override void DoReport(CrystalDecisions.CrystalReports.Engine.ReportDocument reportToPopuplate, int i)
+        public override void DoReport(CrystalDecisions.CrystalReports.Engine.ReportDocument reportToPopulate, int i)
         {
             traceFile.AddMessage("Waits");
             traceFile.AddMessage("=======");
@@ -46,20 +46,20 @@ namespace LorleFen.Spotlight.Reporting
                 traceFile.AddMessage("Wait Name:" + w.SeriesName + " Wait DateTime:" + w.DateTimeValue + " Wait Value:" + w.WaitValue);
             }
 
-            reportToPopuplate.SetDataSource(waitsDataList);
+            reportToPopulate.SetDataSource(waitsDataList);
             // Every call resets the shared filter to the five largest series, so a choice made in
             // the dialog lasts only until the next DoReport.
             currentFilter.TopNCount = 5;
             currentFilter.Type = FilterStyle.TopNValues;
-            ApplyCurrentFilterSettingsToReport(reportToPopuplate);
+            ApplyCurrentFilterSettingsToReport(reportToPopulate);
             
             // Only the exact value zh-CN selects the Chinese strings; any other value, null
             // included, gets the default ones.
             if (this.langParam == "zh-CN")
 
-                SubstituteObjectStringsWithChineseResource(reportToPopuplate);
+                SubstituteObjectStringsWithChineseResource(reportToPopulate);
             else
-                SubstituteObjectStringsWithResource(reportToPopuplate);
+                SubstituteObjectStringsWithResource(reportToPopulate);
         }
 
         public override string GetReportName(int i)
@@ -129,7 +129,7 @@ namespace LorleFen.Spotlight.Reporting
                     // Ranks the series by the total of their wait values, largest first.
                     var waitsGrouped = from waitData in this.waitsDataList
                                        group waitData by waitData.SeriesName into grp
-                                       select new p<string, double>(grp.Key, grp.Sum(waitData => waitData.WaitValue));
+                                       select new SummedSeries<string, double>(grp.Key, grp.Sum(waitData => waitData.WaitValue));
                     var topWaits = (from summedItem in waitsGrouped orderby summedItem.SeriesSum descending select summedItem.SeriesName);
                     if (topWaits.Count() != 0)
                     {

@@ -49,7 +49,7 @@ namespace LorleFen.Spotlight.Reporting
         {
             string sMessageMsg = "";
             string sInnerDetails = "";
-            string sErrorTitle = "";
+            string sErrorDetails = "";
             string sErrorText = "";
             bool bShowForm = true;
 
@@ -74,7 +74,7 @@ namespace LorleFen.Spotlight.Reporting
             if (Ex.InnerException != null)
                 sInnerDetails = Ex.InnerException.Message;
 
-            sErrorTitle = Ex.Message + Environment.NewLine + Ex.StackTrace + Environment.NewLine + sInnerDetails;
+            sErrorDetails = Ex.Message + Environment.NewLine + Ex.StackTrace + Environment.NewLine + sInnerDetails;
 
             // Unlike the thread handler, this method does not exit the application.
             if (bShowForm)
@@ -82,7 +82,7 @@ namespace LorleFen.Spotlight.Reporting
                 GlobalExceptionForm dlg = new GlobalExceptionForm();
                 dlg.DialogSubTitle = sMessageMsg;
                 dlg.Message = sErrorText;
-                dlg.Details = sErrorTitle;
+                dlg.Details = sErrorDetails;
                 dlg.ShowDetails = false;
                 dlg.ShowDialog();
                 dlg.Dispose();

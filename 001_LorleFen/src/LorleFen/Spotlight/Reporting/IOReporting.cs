@@ -335,7 +335,7 @@ namespace LorleFen.Spotlight.Reporting
         /// {Table.Field} in ["a","b"], keeping only rows whose series name is in the list. Series
         /// names are inserted between double quotes as they stand.
         /// </summary>
-        private void ApplyCurrentFilterSettingsToReport(ReportDocument report, string SeriesName, IEnumerable<string> orderedlist, FilterSettings currentFilter)
+        private void ApplyCurrentFilterSettingsToReport(ReportDocument report, string seriesNameField, IEnumerable<string> orderedlist, FilterSettings currentFilter)
         {
             StringBuilder sb = new StringBuilder();
             int i = 0;
@@ -350,7 +350,7 @@ namespace LorleFen.Spotlight.Reporting
                 // Selected mode lists exactly the series the user ticked in the dialog, in the
                 // order they are stored in Details.
                 case FilterStyle.Selected:
-                    string tmpS = "{" + SeriesName + "} in [";
+                    string tmpS = "{" + seriesNameField + "} in [";
                     sb.Append(tmpS);
                     int num = currentFilter.Details.Count();
                     i = 0;
@@ -373,7 +373,7 @@ namespace LorleFen.Spotlight.Reporting
                         // Together with i, count decides when the list is closed with "]" and the
                         // loop stops.
                         decimal count = currentFilter.TopNCount;
-                        string tmpS2 = "{" + SeriesName + "} in [";
+                        string tmpS2 = "{" + seriesNameField + "} in [";
                         sb.Append(tmpS2);
                         i = 0;
                         foreach (string s in orderedlist)

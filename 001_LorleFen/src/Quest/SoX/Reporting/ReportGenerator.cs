@@ -63,9 +63,9 @@ namespace Quest.SoX.Reporting
     /// <summary>
     /// A series name with the sum of its values.
     /// </summary>
-    public class p<TName, TSum>
+    public class SummedSeries<TName, TSum>
     {
-        public p(TName seriesName, TSum seriesSum)
+        public SummedSeries(TName seriesName, TSum seriesSum)
         {
             SeriesName = seriesName;
             SeriesSum = seriesSum;

@@ -83,7 +83,7 @@ namespace Quest.SoX.Reporting
         private String name;
         private int indent;
         private FileStream fileStream;
-        private Object o = new Object();
+        private Object writeLock = new Object();
         private String fileName = "";
 
         public ReportingTraceFile(String name)
@@ -125,7 +125,7 @@ namespace Quest.SoX.Reporting
             String m;
             byte[] bytes;
 
-            lock (o)
+            lock (writeLock)
             {
                 // The file is reopened and closed for every message under this object's lock.
                 // Writes to the same trace file from different threads therefore never interleave.

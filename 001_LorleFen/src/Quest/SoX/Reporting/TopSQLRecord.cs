@@ -19,7 +19,7 @@ namespace Quest.SoX.Reporting
         public const String ColumnDiskReads = "DiskReads";
         public const String ColumnFlashCacheReads = "FlashCacheReads";
         public const String ColumnDirectWrites = "DirectWrites";
-        public const String ColumnEleapsedTime = "ElapsedTime";
+        public const String ColumnElapsedTime = "ElapsedTime";
         public const String ColumnCPUTime = "CPUTime";
         public const String ColumnGetsPerExe = "GetsPerExe";
         public const String ColumnDiskPerExe = "DiskPerExe";
@@ -63,7 +63,7 @@ namespace Quest.SoX.Reporting
         public long? Execs { get; set; }
         public long? Rows { get; set; }
         public long? BufferGets { get; set; }
-        public double? PctOfGets { get; set; }
+        public double? PctOfTime { get; set; }
         public long? DiskReads { get; set; }
         public long? FlashCacheReads { get; set; }
         public long? DirectWrites { get; set; }
@@ -89,7 +89,7 @@ namespace Quest.SoX.Reporting
         {
             CPUTime = record.CPUTime.Value;
             CPUTimePerExec = CPUTime / Execs;
-            PctCPUTime = record.PctOfGets.Value;
+            PctCPUTime = record.PctOfTime.Value;
         }
 
         public double CPUTime { get; private set; }
@@ -118,7 +118,7 @@ namespace Quest.SoX.Reporting
             DiskReads = record.DiskReads.Value;
             DiskPerExe = record.DiskPerExe.Value;
             IOTime = record.IOTime.Value;
-            PctIOTime = record.PctOfGets.Value;
+            PctIOTime = record.PctOfTime.Value;
         }
 
         public long DiskReads { get; private set; }
