@@ -49,7 +49,7 @@ namespace LorleFen.Spotlight.Reporting
             reportToPopulate.SetDataSource(waitsDataList);
             // Every call resets the shared filter to the five largest series, so a choice made in
             // the dialog lasts only until the next DoReport.
-            currentFilter.TopNCount = 5;
+            currentFilter.TopNCount = ReportingConstants.TOP_N_Filter_EventWaits;
             currentFilter.Type = FilterStyle.TopNValues;
             ApplyCurrentFilterSettingsToReport(reportToPopulate);
             
@@ -143,7 +143,7 @@ namespace LorleFen.Spotlight.Reporting
                             // Stops after TopNCount names or when the series run out: eight series
                             // with a count of 5 list the first five, and three series list all
                             // three.
-                            if (cnt < topWaits.Count() && (decimal)cnt <= topNWaitCount - 1)
+                            if (cnt < topWaits.Count() && cnt <= topNWaitCount - 1)
                                 sb.Append(",");
                             else
                             {

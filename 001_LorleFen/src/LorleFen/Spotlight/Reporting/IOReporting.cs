@@ -78,7 +78,7 @@ namespace LorleFen.Spotlight.Reporting
                         traceFile.AddMessage("Series Name:" + IOServiceTimeData.SeriesName + " DateTime:" + IOServiceTimeData.DateTimeValue.ToString() + " Value:" + IOServiceTimeData.IOValue.ToString());
                     // Every DoReport call puts this chart back into top-N mode with a count of
                     // five, replacing any filter the dialog stored earlier.
-                    currentFilters["SpotlightIOThroughputRequests"].TopNCount = 5;
+                    currentFilters["SpotlightIOThroughputRequests"].TopNCount = ReportingConstants.TOP_N_Filter_IOThroughputRequests;
                     currentFilters["SpotlightIOThroughputRequests"].Type = FilterStyle.TopNValues;
                     // The filter must be applied before SetDataSource. The field name has to match
                     // the Crystal table and field the report is bound to, here the SeriesName
@@ -91,7 +91,7 @@ namespace LorleFen.Spotlight.Reporting
                     traceFile.AddMessage("=======");
                     foreach (IOLatencyTimes IOLatencyTimeData in IOLatencyTimesDataList)
                         traceFile.AddMessage("Series Name:" + IOLatencyTimeData.SeriesName + " DateTime:" + IOLatencyTimeData.DateTimeValue.ToString() + " Value:" + IOLatencyTimeData.IOLatencyValue.ToString());
-                    currentFilters["SpotlightIOLatency"].TopNCount = 5;
+                    currentFilters["SpotlightIOLatency"].TopNCount = ReportingConstants.TOP_N_Filter_IOLatency;
                     currentFilters["SpotlightIOLatency"].Type = FilterStyle.TopNValues;
                     ApplyCurrentFilterSettingsToReport(reportToPopulate, "Quest_SoX_Reporting_IOLatencyTimes.SeriesName", GetOrderedListOfLatencyTimes(), currentFilters["SpotlightIOLatency"]);
                     reportToPopulate.SetDataSource(IOLatencyTimesDataList);
@@ -101,7 +101,7 @@ namespace LorleFen.Spotlight.Reporting
                     traceFile.AddMessage("=======");
                     foreach (IOThroughputTransferRates IOThroughputTransferRatesData in IOThroughputTransferRatesDataList)
                         traceFile.AddMessage("Series Name:" + IOThroughputTransferRatesData.SeriesName + " DateTime:" + IOThroughputTransferRatesData.DateTimeValue.ToString() + " Value:" + IOThroughputTransferRatesData.IOThroughputTransferValue.ToString());
-                    currentFilters["SpotlightIOThroughputTransferRates"].TopNCount = 5;
+                    currentFilters["SpotlightIOThroughputTransferRates"].TopNCount = ReportingConstants.TOP_N_Filter_IOThroughputTransferRates;
                     currentFilters["SpotlightIOThroughputTransferRates"].Type = FilterStyle.TopNValues;
                     ApplyCurrentFilterSettingsToReport(reportToPopulate, "Quest_SoX_Reporting_IOThroughputTransferRates.SeriesName", GetOrderedListOfIOThroughputTransferRates(), currentFilters["SpotlightIOThroughputTransferRates"]);
                     reportToPopulate.SetDataSource(IOThroughputTransferRatesDataList);
@@ -111,7 +111,7 @@ namespace LorleFen.Spotlight.Reporting
                     traceFile.AddMessage("=======");
                     foreach (IOTotalServiceTimes IOTotalServiceTimesData in IOTotalServiceTimesDataList)
                         traceFile.AddMessage("Series Name:" + IOTotalServiceTimesData.SeriesName + " DateTime:" + IOTotalServiceTimesData.DateTimeValue.ToString() + " Value:" + IOTotalServiceTimesData.IOTotalServiceValue.ToString());
-                    currentFilters["SpotlightIOTotalServiceTimes"].TopNCount = 5;
+                    currentFilters["SpotlightIOTotalServiceTimes"].TopNCount = ReportingConstants.TOP_N_Filter_IOTotalServiceTimes;
                     currentFilters["SpotlightIOTotalServiceTimes"].Type = FilterStyle.TopNValues;
                     ApplyCurrentFilterSettingsToReport(reportToPopulate, "Quest_SoX_Reporting_IOTotalServiceTimes.SeriesName", GetOrderedListOfIOTotalServiceTimes(), currentFilters["SpotlightIOTotalServiceTimes"]);
                     reportToPopulate.SetDataSource(IOTotalServiceTimesDataList);
@@ -350,8 +350,7 @@ namespace LorleFen.Spotlight.Reporting
                 // Selected mode lists exactly the series the user ticked in the dialog, in the
                 // order they are stored in Details.
                 case FilterStyle.Selected:
-                    string tmpS = "{" + seriesNameField + "} in [";
-                    sb.Append(tmpS);
+                    sb.Append("{" + seriesNameField + "} in [");
                     int num = currentFilter.Details.Count();
                     i = 0;
                     foreach (string s in currentFilter.Details)
@@ -373,8 +372,7 @@ namespace LorleFen.Spotlight.Reporting
                         // Together with i, count decides when the list is closed with "]" and the
                         // loop stops.
                         decimal count = currentFilter.TopNCount;
-                        string tmpS2 = "{" + seriesNameField + "} in [";
-                        sb.Append(tmpS2);
+                        sb.Append("{" + seriesNameField + "} in [");
                         i = 0;
                         foreach (string s in orderedlist)
                         {

@@ -47,8 +47,8 @@ namespace LorleFen.Spotlight.Reporting
 
                     // Setting a Maximum below the current Value pulls Value down to it. For
                     // example, with 3 items the designer default of 5 becomes 3.
-                    updTopNSeriesByHighestSeverity.Maximum = (decimal) value.Count();
-                    updTopNSeriesByLongestDuration.Maximum = (decimal) value.Count();
+                    updTopNSeriesByHighestSeverity.Maximum = value.Count();
+                    updTopNSeriesByLongestDuration.Maximum = value.Count();
                     ChangeAllItemChecks(true);
                 }
             }
