@@ -386,10 +386,10 @@ namespace Quest.Tuning.Oracle.Main
         {
             // ExceptionObject can be something other than an Exception. In that case nothing is
             // reported.
-            if (e.ExceptionObject is Exception)
+            if (e.ExceptionObject is Exception ex)
             {
-                UserStatisticsCollector.Instance.SendExceptionEvent((Exception)e.ExceptionObject);
-                TLogMessage.HandleException((Exception)e.ExceptionObject);
+                UserStatisticsCollector.Instance.SendExceptionEvent(ex);
+                TLogMessage.HandleException(ex);
             }
         }
 

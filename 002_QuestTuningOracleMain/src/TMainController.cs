@@ -173,11 +173,10 @@ namespace Quest.Tuning.Oracle.Main
 			{
 				case TMainUIActions.Main_Closing:
 					{
-						object[] wRtns = null;
 						// Every non-null reply must be a WFSProgramTerminate, or the cast below
 						// throws. Null replies are skipped. The broadcast must return an array; a
 						// null result would make the foreach throw.
-						wRtns = ExecuteInBroadcastImmediately(WorkflowControllerCommandType.ReqAllProgram_ClosingPermission, aMessage);
+						object[] wRtns = ExecuteInBroadcastImmediately(WorkflowControllerCommandType.ReqAllProgram_ClosingPermission, aMessage);
 						TMessageLocation wMsgFrom = TMessageLocation.None;
 						WFSProgramTerminate wPgTerminate = new WFSProgramTerminate();
 						List<string> wNotAllowedToClose = new List<string>();
@@ -244,10 +243,9 @@ namespace Quest.Tuning.Oracle.Main
 						}
 						else
 						{
-							object[] aConnsInfo = null;
 							// Each non-null reply must be a boxed bool. A true reply blocks
 							// closing, and in that case no message is shown.
-							aConnsInfo = ExecuteInBroadcastImmediately(WorkflowControllerCommandType.ReqAllProgram_DBConnInfo, aMessage);
+							object[] aConnsInfo = ExecuteInBroadcastImmediately(WorkflowControllerCommandType.ReqAllProgram_DBConnInfo, aMessage);
 							bool isCloseOK = true;
 							foreach (object aConnInfo in aConnsInfo)
 							{
@@ -640,10 +638,10 @@ namespace Quest.Tuning.Oracle.Main
 									result = (String)ExecuteInControllerImmediately(TMessageLocation.Queue, QAITFeature.OT_CheckMDBConnection, aMessage);
 									break;
 								case "PM_SQLab":
-									ExecuteInControllerImmediately(TMessageLocation.SQLab, (WorkflowControllerCommandType.PM_SQLab), aMessage);
+									ExecuteInControllerImmediately(TMessageLocation.SQLab, WorkflowControllerCommandType.PM_SQLab, aMessage);
 									break;
 								case "LabBaseline":
-									ExecuteInControllerImmediately(TMessageLocation.SQLab, (WorkflowControllerCommandType.PM_SQLBaseline), aMessage);
+									ExecuteInControllerImmediately(TMessageLocation.SQLab, WorkflowControllerCommandType.PM_SQLBaseline, aMessage);
 									break;
 							}
 						}

@@ -452,7 +452,7 @@ namespace Quest.Tuning.Oracle.Main
                         ValidateResult aRes = aPrefUC.ValidateInput(out aMsg);
                         if (aRes != ValidateResult.Sucess)
                         {
-                            ((Control)aPrefUC).BringToFront();
+                            aPrefUC.BringToFront();
                             trvNav.FocusedNode = aNode;
 
                             // Only Failed shows a message here. For any other non-success result
@@ -486,11 +486,11 @@ namespace Quest.Tuning.Oracle.Main
                 // stops at the first page that fails, and pages already saved stay saved.
                 foreach (object anUC in pnlContent.Controls)
                 {
-                    aPrefUC = (ucPrefBase) (Control) anUC;
+                    aPrefUC = (ucPrefBase) anUC;
                     if (aPrefUC != null)
                         if (aPrefUC.SaveSetting(out aMsg) == false)
                         {
-                            ((Control)aPrefUC).BringToFront();
+                            aPrefUC.BringToFront();
                             ShowMessage.Error(aMsg);
                             return false;
                         }
@@ -532,7 +532,7 @@ namespace Quest.Tuning.Oracle.Main
             TLogMessage.SendLog(LogCategory.Debug, "Preference_FormClosed");
             foreach (object anUC in pnlContent.Controls)
             {
-                ucPrefBase aPrefUC = (ucPrefBase)(Control)anUC;
+                ucPrefBase aPrefUC = (ucPrefBase)anUC;
             }           
         }
 
@@ -1340,7 +1340,7 @@ namespace Quest.Tuning.Oracle.Main
 
             if (aObject == null)
                 return;
-            ucPrefBase aPrefUC = (ucPrefBase) (object) aObject;
+            ucPrefBase aPrefUC = (ucPrefBase) aObject;
             if (aPrefUC != null)
             {
                 aPrefUC.Parent = pnlContent;
@@ -1364,10 +1364,8 @@ namespace Quest.Tuning.Oracle.Main
         private void GetTotalHintsSelected()
         {
            
-            int totalHints = 0;
-
-            totalHints = prefOptzApp1.SelectedHints() + prefOptzQry1.SelectedHints() + prefOptzJon1.SelectedHints()
-                         + prefOptzAcc1.SelectedHints() + prefOptzPll1.SelectedHints() + prefOptzOth1.SelectedHints(); ;
+            int totalHints = prefOptzApp1.SelectedHints() + prefOptzQry1.SelectedHints() + prefOptzJon1.SelectedHints()
+                             + prefOptzAcc1.SelectedHints() + prefOptzPll1.SelectedHints() + prefOptzOth1.SelectedHints();
             prefOptzQta1.edtSelectedHints.Text = totalHints.ToString();
         }
 

@@ -140,14 +140,12 @@ namespace Quest.Tuning.Oracle.Main
         {
             if (!aEnable)
             {
-                Color tmpColor;
-                imgBatchOptimizer.BackColor = lnkBatchOptimizer.BackColor = tlpBatch.BackColor = tmpColor = BGColor;
-                pnlBatch.BackColor = tmpColor;
+                imgBatchOptimizer.BackColor = lnkBatchOptimizer.BackColor = tlpBatch.BackColor = BGColor;
+                pnlBatch.BackColor = BGColor;
             }
             else
             {
-                Color tmpColor;
-                imgBatchOptimizer.BackColor = lnkBatchOptimizer.BackColor = tlpBatch.BackColor = tmpColor = HighlightColor;
+                imgBatchOptimizer.BackColor = lnkBatchOptimizer.BackColor = tlpBatch.BackColor = HighlightColor;
                 pnlBatch.BackColor = HighlightBorderColor;
             }
         }
@@ -156,14 +154,12 @@ namespace Quest.Tuning.Oracle.Main
         {
             if (!aEnable)
             {
-                Color tmpColor;
-                imgAnalyzer.BackColor = tlpAIM.BackColor = lnkImpactAnalyzer.BackColor = tmpColor = BGColor;
-                pnlAIM.BackColor = tmpColor;
+                imgAnalyzer.BackColor = tlpAIM.BackColor = lnkImpactAnalyzer.BackColor = BGColor;
+                pnlAIM.BackColor = BGColor;
             }
             else
             {
-                Color tmpColor;
-                imgAnalyzer.BackColor = tlpAIM.BackColor = lnkImpactAnalyzer.BackColor = tmpColor = HighlightColor;
+                imgAnalyzer.BackColor = tlpAIM.BackColor = lnkImpactAnalyzer.BackColor = HighlightColor;
                 pnlAIM.BackColor = HighlightBorderColor;
             }
         }
@@ -172,14 +168,12 @@ namespace Quest.Tuning.Oracle.Main
         {
             if (!aEnable)
             {
-                Color tmpColor;
-                tlpUIA.BackColor = imgIndexing.BackColor = lnkIndexing.BackColor = tmpColor = BGColor;
-                pnlUIA.BackColor = tmpColor;
+                tlpUIA.BackColor = imgIndexing.BackColor = lnkIndexing.BackColor = BGColor;
+                pnlUIA.BackColor = BGColor;
             }
             else
             {
-                Color tmpColor;
-                tlpUIA.BackColor = imgIndexing.BackColor = lnkIndexing.BackColor = tmpColor = HighlightColor;
+                tlpUIA.BackColor = imgIndexing.BackColor = lnkIndexing.BackColor = HighlightColor;
                 pnlUIA.BackColor = HighlightBorderColor;
             }
         }
@@ -188,14 +182,12 @@ namespace Quest.Tuning.Oracle.Main
         {
             if (!aEnable)
             {
-                Color tmpColor;
-                imgScanner.BackColor = lnkScanner.BackColor = tlpScan.BackColor = tmpColor = BGColor;
-                pnlScan.BackColor = tmpColor;
+                imgScanner.BackColor = lnkScanner.BackColor = tlpScan.BackColor = BGColor;
+                pnlScan.BackColor = BGColor;
             }
             else
             {
-                Color tmpColor;
-                imgScanner.BackColor = lnkScanner.BackColor = tlpScan.BackColor = tmpColor = HighlightColor;
+                imgScanner.BackColor = lnkScanner.BackColor = tlpScan.BackColor = HighlightColor;
                 pnlScan.BackColor = HighlightBorderColor;
             }
         }
@@ -204,14 +196,12 @@ namespace Quest.Tuning.Oracle.Main
         {
             if (!aEnable)
             {
-                Color tmpColor;
-                imgInspector.BackColor = lnkSGAInspector.BackColor = tlpInspect.BackColor = tmpColor = BGColor;
-                pnlInspect.BackColor = tmpColor;
+                imgInspector.BackColor = lnkSGAInspector.BackColor = tlpInspect.BackColor = BGColor;
+                pnlInspect.BackColor = BGColor;
             }
             else
             {
-                Color tmpColor;
-                imgInspector.BackColor = lnkSGAInspector.BackColor = tlpInspect.BackColor = tmpColor = HighlightColor;
+                imgInspector.BackColor = lnkSGAInspector.BackColor = tlpInspect.BackColor = HighlightColor;
                 pnlInspect.BackColor = HighlightBorderColor;
             }
         }
@@ -220,14 +210,12 @@ namespace Quest.Tuning.Oracle.Main
         {
             if (!aEnable)
             {
-                Color tmpColor;
-                imgTuningLab.BackColor = lnkTuningLab.BackColor = tlpLab.BackColor = tmpColor = BGColor;
-                pnlLab.BackColor = tmpColor;
+                imgTuningLab.BackColor = lnkTuningLab.BackColor = tlpLab.BackColor = BGColor;
+                pnlLab.BackColor = BGColor;
             }
             else
             {
-                Color tmpColor;
-                imgTuningLab.BackColor = lnkTuningLab.BackColor = tlpLab.BackColor = tmpColor = HighlightColor;
+                imgTuningLab.BackColor = lnkTuningLab.BackColor = tlpLab.BackColor = HighlightColor;
                 pnlLab.BackColor = HighlightBorderColor;
             }
         }
