@@ -72,34 +72,34 @@ namespace Quest.Tuning.Oracle.Main
       {
         if (this.ucMainAllModules1.ucMainTabs1.SelectedModule == ucMainTabs.LabModules.Support)
         {
-          TOracleCommon.ShowOracleHelpTopic(this, 450008);
+          TOracleCommon.ShowOracleHelpTopic(this, (int)HelpTopics.SupportBundle);
           return;
         }
         if (this.ucMainAllModules1.ucMainTabs1.SelectedModule == ucMainTabs.LabModules.BatchOptimizer)
         {
-          TOracleCommon.ShowOracleHelpTopic(this, 450867);
+          TOracleCommon.ShowOracleHelpTopic(this, (int)HelpTopics.BatchOptimizer);
           return;
         }
         if (this.ucMainAllModules1.ucMainTabs1.SelectedModule == ucMainTabs.LabModules.Scanner)
         {
-          TOracleCommon.ShowOracleHelpTopic(this, 450625);
+          TOracleCommon.ShowOracleHelpTopic(this, (int)HelpTopics.Scanner);
           return;
         }
         if (this.ucMainAllModules1.ucMainTabs1.SelectedModule == ucMainTabs.LabModules.Inspector)
         {
-          TOracleCommon.ShowOracleHelpTopic(this, 450564);
+          TOracleCommon.ShowOracleHelpTopic(this, (int)HelpTopics.Inspector);
           return;
         }
         if (this.ucMainAllModules1.ucMainTabs1.SelectedModule == ucMainTabs.LabModules.SQLTuning)
         {
-          TOracleCommon.ShowOracleHelpTopic(this, 450202);
+          TOracleCommon.ShowOracleHelpTopic(this, (int)HelpTopics.OptimizeSQL);
           return;
         }
         if (ucMainAllModules1.ucMainTabs1.SelectedModule == ucMainTabs.LabModules.Impact)
         {
           HelpTopics? helpTopic = ucMainAllModules1.GetHelpTopic();
           // Falls back to ImpactManager171 when the current Impact view supplies no topic.
-          HelpTopics topic = helpTopic.HasValue ? helpTopic.GetValueOrDefault() : HelpTopics.ImpactManager171;
+          HelpTopics topic = helpTopic ?? HelpTopics.ImpactManager171;
 
           // int.Parse throws if GetHelpId returns a non-numeric string.
           TOracleCommon.ShowOracleHelpTopic(
@@ -108,7 +108,7 @@ namespace Quest.Tuning.Oracle.Main
         }
         if (this.ucMainAllModules1.ucMainTabs1.SelectedModule == ucMainTabs.LabModules.Outlines)
         {
-          TOracleCommon.ShowOracleHelpTopic(this, 450010);
+          TOracleCommon.ShowOracleHelpTopic(this, (int)HelpTopics.ManagePlans);
           return;
         }
         TOracleCommon.ShowOracleHelpTopic(this, -1);
