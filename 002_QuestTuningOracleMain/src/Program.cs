@@ -37,7 +37,7 @@ namespace Quest.Tuning.Oracle.Main
         {
             // Stays false until logging is configured. The catch block uses it to show the generic
             // reinstall message for failures that happen before that point.
-            bool migrationDone = false;
+            bool loggingConfigured = false;
             Form mainForm = null;
             // Runs before the try, so an exception thrown here never reaches the catch block
             // below.
@@ -68,7 +68,7 @@ namespace Quest.Tuning.Oracle.Main
                 SetLogging();
                 // From here on, a failure is logged instead of being reported with the generic
                 // reinstall message.
-                migrationDone = true;
+                loggingConfigured = true;
                 if (!TCommon.NetFrameworkVersionIsQualified())
                     return;
 
@@ -137,7 +137,7 @@ namespace Quest.Tuning.Oracle.Main
                 {
                     // Before logging is configured, the user gets only the generic reinstall
                     // message, not the exception text. The error is still passed to the log.
-                    if (!migrationDone)
+                    if (!loggingConfigured)
                         ShowMessage.Error(rcMain.Error_TheApplicationWasUnableToStartCorrectlyPleaseReinstallAgainIfTheProblemPersists, MessageBoxButtons.OK);
                     TLogMessage.SendError(LogCategory.OptimizerUI, strMsg);
                     TLogMessage.SendException(LogCategory.OptimizerUI, ex);
@@ -165,15 +165,15 @@ namespace Quest.Tuning.Oracle.Main
                         && !productVersions.CurrentProductInfo.strUpgradedFromVersion.Trim().Equals(string.Empty)
                         )
                     {
-                        string sUpgradedFromVertion = productVersions.CurrentProductInfo.strUpgradedFromVersion.Substring(0, productVersions.CurrentProductInfo.strUpgradedFromVersion.LastIndexOf('.'));
+                        string sUpgradedFromVersion = productVersions.CurrentProductInfo.strUpgradedFromVersion.Substring(0, productVersions.CurrentProductInfo.strUpgradedFromVersion.LastIndexOf('.'));
                         // If the trimmed version is the current one, nothing is imported.
-                        if (productVersions.CurrentProductInfo.strVersion.Trim() != sUpgradedFromVertion.Trim())
+                        if (productVersions.CurrentProductInfo.strVersion.Trim() != sUpgradedFromVersion.Trim())
                         {
                             ProductInfoRec productInfo = new ProductInfoRec();
-                            productInfo.strVersion = sUpgradedFromVertion;
+                            productInfo.strVersion = sUpgradedFromVersion;
                             productInfo.peEdition = productVersions.CurrentProductInfo.peEdition;
                             TParaComm.Instance.ImportConnectionProfile(productInfo);
-                            frmMigration.AutoMigrateFromUpgratedVeresion(sUpgradedFromVertion, TParaComm.GetProductEditionEnum(TCommon.GetApplicationType()));
+                            frmMigration.AutoMigrateFromUpgradedVersion(sUpgradedFromVersion, TParaComm.GetProductEditionEnum(TCommon.GetApplicationType()));
                         }
                     }
                     else if (numLatestPV > 0)

@@ -61,7 +61,7 @@ namespace Quest.Tuning.Oracle.Main
       TCmdLineProcessor.NotifyTargetClosing();
 
       // suppress any exception dialogs since the app is closing
-      TLogMessage.IgornExceptionHandle = true;
+      TLogMessage.IgnoreExceptionHandle = true;
     }
 
     private void frmMain_KeyUp(object sender, KeyEventArgs e)

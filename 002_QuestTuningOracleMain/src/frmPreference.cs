@@ -89,7 +89,7 @@ namespace Quest.Tuning.Oracle.Main
         /// </summary>
         private string FILDefaultSettingXml;
         private string FSLDefaultSettingXml;
-        public event ResetLayoutHandler PrefernceResetLayout;
+        public event ResetLayoutHandler PreferenceResetLayout;
         /// <summary>
         /// Identifies this dialog's layout for the trace setup page and for ResetDefaultLayout.
         /// </summary>
@@ -101,14 +101,14 @@ namespace Quest.Tuning.Oracle.Main
         }
 
         /// <summary>
-        /// The reset handler is attached here. Prference_RestoreLayouts raises this event when the
+        /// The reset handler is attached here. Preference_RestoreLayouts raises this event when the
         /// general options page asks for layouts to be restored.
         /// </summary>
         public frmPreference(ucMainTabs.LabModules aModule, ResetLayoutHandler Reset)
         {
             InitializeComponent();
             SelectedModule = aModule;
-            this.PrefernceResetLayout += Reset;
+            this.PreferenceResetLayout += Reset;
             hpOptions.HelpNamespace = TOracleCommon.GetOracleHelpFile();
         }
 
@@ -577,7 +577,7 @@ namespace Quest.Tuning.Oracle.Main
                             LoadNodeTagControl(aNode);
                             // Subscribed only when the page is created, so repeated visits do not
                             // attach the handler twice.
-                            this.prefCommOptions.RestoreLayouts += new ucPrefCommOptions.RestoreLayoutsHandler(Prference_RestoreLayouts);
+                            this.prefCommOptions.RestoreLayouts += new ucPrefCommOptions.RestoreLayoutsHandler(Preference_RestoreLayouts);
                         }
                         else
                             aNode.Tag = prefCommOptions;
@@ -684,7 +684,7 @@ namespace Quest.Tuning.Oracle.Main
                             prefQueueOptions.GoToScanning +=
                                 new ucPrefQueueOptions.GoToScanningHandler(GoToScanner);
                             prefQueueOptions.GoToTuningOptimizer +=
-                                new ucPrefQueueOptions.GoToTuningOptimizerHandler(GoToSQLabQptimizer);
+                                new ucPrefQueueOptions.GoToTuningOptimizerHandler(GoToSQLabOptimizer);
                             prefQueueOptions.GoToQueueExecution +=
                                 new ucPrefQueueOptions.GoToQueueExecutionHandler(GoToQueueExecution);
                         }
@@ -1208,22 +1208,22 @@ namespace Quest.Tuning.Oracle.Main
                 rootfolder = TCommon.GetApplicationData();
             }
            
-            string xmlggroup1path = rootfolder + "BaslineIntelligence.xml";
-            string xmlgroup1 = String.Empty;
+            string xmlFilePath = rootfolder + "BaslineIntelligence.xml";
+            string xml = String.Empty;
             try
             {
-                if (System.IO.File.Exists(xmlggroup1path))
+                if (System.IO.File.Exists(xmlFilePath))
                 {
-                    System.IO.File.Delete(xmlggroup1path);
+                    System.IO.File.Delete(xmlFilePath);
                 }
-                xmlgroup1 = Quest.Tuning.Oracle.SQLab.SQLabRM.rcIntelligenceSettings.GetObject("BaselineIntelligence").ToString();
+                xml = Quest.Tuning.Oracle.SQLab.SQLabRM.rcIntelligenceSettings.GetObject("BaselineIntelligence").ToString();
             }
             catch (Exception ex)
             {
                 ShowMessage.Warning(ex.ToString());
             }
            
-            return xmlgroup1;
+            return xml;
         }
 
         /// <summary>
@@ -1243,21 +1243,21 @@ namespace Quest.Tuning.Oracle.Main
                 rootfolder = TCommon.GetApplicationData();
             }
 
-            string xmlggroup1path = rootfolder + "OptzIntelligence.xml";
-            string xmlgroup1 = String.Empty;
+            string xmlFilePath = rootfolder + "OptzIntelligence.xml";
+            string xml = String.Empty;
             try
             {
-                if (System.IO.File.Exists(xmlggroup1path))
+                if (System.IO.File.Exists(xmlFilePath))
                 {
-                    System.IO.File.Delete(xmlggroup1path);
+                    System.IO.File.Delete(xmlFilePath);
                 }
-                xmlgroup1 = Quest.Tuning.Oracle.SQLab.SQLabRM.rcIntelligenceSettings.GetObject("OptzIntelligence").ToString();
+                xml = Quest.Tuning.Oracle.SQLab.SQLabRM.rcIntelligenceSettings.GetObject("OptzIntelligence").ToString();
             }
             catch (Exception ex)
             {
                 ShowMessage.Warning(ex.ToString());
             }
-            return xmlgroup1;
+            return xml;
         }
 
         public void BaselineLevelChangeEvent(string aCustomIntelligence, string aSetName, string aLevelName, int aTotalQuota)
@@ -1513,9 +1513,9 @@ namespace Quest.Tuning.Oracle.Main
             e.Handled =  TDevExpressTreeList.SetCellBgAsTextWidth(sender, e); 
         }
 
-        private void Prference_RestoreLayouts(List<TOracleCommon.Layouts> ResetLayouts)
+        private void Preference_RestoreLayouts(List<TOracleCommon.Layouts> ResetLayouts)
         {
-            this.PrefernceResetLayout(ResetLayouts);
+            this.PreferenceResetLayout(ResetLayouts);
         }
 
         /// <summary>
@@ -1710,7 +1710,7 @@ namespace Quest.Tuning.Oracle.Main
         {
             this.GoToSQLabNodes("TestRunSettings");
         }
-        private void GoToSQLabQptimizer()
+        private void GoToSQLabOptimizer()
         {
             this.GoToSQLabNodes("OptIntelligence");
         }
@@ -1815,22 +1815,22 @@ namespace Quest.Tuning.Oracle.Main
                 rootfolder = TCommon.GetApplicationData();
             }
 
-            string xmlggroup1path = rootfolder + "SQLLabBatchRun.xml";
-            string xmlgroup1 = String.Empty;
+            string xmlFilePath = rootfolder + "SQLLabBatchRun.xml";
+            string xml = String.Empty;
             try
             {
-                if (System.IO.File.Exists(xmlggroup1path))
+                if (System.IO.File.Exists(xmlFilePath))
                 {
-                    System.IO.File.Delete(xmlggroup1path);
+                    System.IO.File.Delete(xmlFilePath);
                 }
-                xmlgroup1 = Quest.Tuning.Oracle.SQLab.SQLabRM.rcSQLab.GetObject("SQLLabBatchRun").ToString();
+                xml = Quest.Tuning.Oracle.SQLab.SQLabRM.rcSQLab.GetObject("SQLLabBatchRun").ToString();
             }
             catch (Exception ex)
             {
                 ShowMessage.Warning(ex.ToString());
             }
 
-            return xmlgroup1;
+            return xml;
         }
 
         /// <summary>

@@ -392,11 +392,11 @@ namespace Quest.Tuning.Oracle.Main
             IsSelectShowWorkflows = !IsSelectShowWorkflows;
             timer1.Enabled = IsSelectShowWorkflows;
 
-            UpdateButtonAppearce();
+            UpdateButtonAppearance();
             UpdateFocusWorkflow();
         }
 
-        private void UpdateButtonAppearce()
+        private void UpdateButtonAppearance()
         {
             if (IsSelectShowWorkflows)
             {

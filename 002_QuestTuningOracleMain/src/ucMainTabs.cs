@@ -219,18 +219,18 @@ namespace Quest.Tuning.Oracle.Main
             else
                 FSelectedModule = LabModules.Blank;
 
-            var vPreviewModule = LabModules.Blank;
+            var vPrevModule = LabModules.Blank;
 
             if ((e.PrevPage != null) && (e.PrevPage.Tag != null))
-                vPreviewModule = (LabModules)(e.PrevPage.Tag);
+                vPrevModule = (LabModules)(e.PrevPage.Tag);
 
             // Only these four modules are reported as the previous module; leaving any other tab
             // reports Blank.
-            if ((vPreviewModule == LabModules.BatchOptimizer) ||
-                (vPreviewModule == LabModules.Scanner) ||
-                (vPreviewModule == LabModules.Inspector) ||
-                (vPreviewModule == LabModules.Outlines))
-                FPrevModule = vPreviewModule;
+            if ((vPrevModule == LabModules.BatchOptimizer) ||
+                (vPrevModule == LabModules.Scanner) ||
+                (vPrevModule == LabModules.Inspector) ||
+                (vPrevModule == LabModules.Outlines))
+                FPrevModule = vPrevModule;
             else
                 FPrevModule = LabModules.Blank;
 

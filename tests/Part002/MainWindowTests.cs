@@ -134,18 +134,18 @@ namespace Tests.Part002
             var form = ShowMain();
             var inspector = new RefusingController();
             var message = NextMessage();
-            TLogMessage.IgornExceptionHandle = false;
+            TLogMessage.IgnoreExceptionHandle = false;
             form.Close();
             Assert.False(form.IsDisposed);
             Assert.Contains("Inspect SGA", message());
             Assert.Equal(ucMainTabs.LabModules.Inspector, Modules(form).ucMainTabs1.SelectedModule);
-            bool errorsHidden = TLogMessage.IgornExceptionHandle;
+            bool errorsHidden = TLogMessage.IgnoreExceptionHandle;
 
             inspector.Refuse = false;
             form.Close();
             Assert.True(form.IsDisposed);
             Assert.False(errorsHidden);   // only a close that goes ahead hides error messages
-            Assert.True(TLogMessage.IgornExceptionHandle);
+            Assert.True(TLogMessage.IgnoreExceptionHandle);
         }
 
         [Fact]

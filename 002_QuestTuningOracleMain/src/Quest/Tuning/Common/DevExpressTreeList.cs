@@ -21,9 +21,9 @@ namespace Quest.Tuning.Common
     {
       Font font = e.Appearance.Font ?? ((Control)sender).Font;
       Size size = TextRenderer.MeasureText(e.Graphics, e.CellText, font);
-      var text = new Rectangle(e.Bounds.X, e.Bounds.Y, size.Width, e.Bounds.Height);
-      e.Graphics.FillRectangle(e.Focused ? SystemBrushes.Highlight : SystemBrushes.Window, text);
-      TextRenderer.DrawText(e.Graphics, e.CellText, font, text, e.Focused ? SystemColors.HighlightText : SystemColors.WindowText,
+      var textBounds = new Rectangle(e.Bounds.X, e.Bounds.Y, size.Width, e.Bounds.Height);
+      e.Graphics.FillRectangle(e.Focused ? SystemBrushes.Highlight : SystemBrushes.Window, textBounds);
+      TextRenderer.DrawText(e.Graphics, e.CellText, font, textBounds, e.Focused ? SystemColors.HighlightText : SystemColors.WindowText,
                             TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
       return true;
     }

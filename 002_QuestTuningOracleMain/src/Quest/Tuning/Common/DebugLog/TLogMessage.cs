@@ -22,7 +22,7 @@ namespace Quest.Tuning.Common.DebugLog
     /// <summary>
     /// Set while the program closes: exceptions are then logged without a message box.
     /// </summary>
-    public static bool IgornExceptionHandle;
+    public static bool IgnoreExceptionHandle;
 
     public static void SendLog(LogCategory aCategory, string aFormat, params object[] aArgs)
     {
@@ -50,12 +50,12 @@ namespace Quest.Tuning.Common.DebugLog
     }
 
     /// <summary>
-    /// Logs an exception nobody caught and shows it to the user, unless IgornExceptionHandle is set.
+    /// Logs an exception nobody caught and shows it to the user, unless IgnoreExceptionHandle is set.
     /// </summary>
     public static void HandleException(Exception aException)
     {
       SendException(LogCategory.Appl, aException);
-      if (!IgornExceptionHandle)
+      if (!IgnoreExceptionHandle)
         Quest.Tuning.MessageBox.ShowMessage.Error(aException.Message, MessageBoxButtons.OK);
     }
 

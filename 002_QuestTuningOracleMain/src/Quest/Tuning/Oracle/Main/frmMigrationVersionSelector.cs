@@ -48,7 +48,7 @@ namespace Quest.Tuning.Oracle.Main
       lstVersions.SelectedIndex = FProducts.IndexOf(LastLatestProductVersionInfo);
     }
 
-    public void AutoMigrateFromUpgratedVeresion(string aVersion, TProductEdition aEdition)
+    public void AutoMigrateFromUpgradedVersion(string aVersion, TProductEdition aEdition)
     {
       Import(aVersion);
     }

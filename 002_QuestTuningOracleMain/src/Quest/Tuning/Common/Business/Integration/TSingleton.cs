@@ -152,16 +152,16 @@ namespace Quest.Tuning.Common.Business.Integration
     }
 
     /// <summary>
-    /// Acts on the request that the launch of process aRequest handed over: an
+    /// Acts on the request that the launch of process aProcessId handed over: an
     /// &lt;OpenModule&gt;Name&lt;/OpenModule&gt; goes to the main controller as the engine's message
     /// does; an element named by a QAITFeature, whose text is the message, goes to the handler
     /// of integration requests.
     /// </summary>
-    public static void ParseQAITXml(int aRequest)
+    public static void ParseQAITXml(int aProcessId)
     {
       QAITRequest = true;
-      string request = TSingleton.Instance.LaunchRequest(aRequest);
-      TLogMessage.SendLog(LogCategory.Appl, "Integration request {0}: {1}", aRequest, request);
+      string request = TSingleton.Instance.LaunchRequest(aProcessId);
+      TLogMessage.SendLog(LogCategory.Appl, "Integration request {0}: {1}", aProcessId, request);
       XElement element;
       QAITFeature feature;
       try
