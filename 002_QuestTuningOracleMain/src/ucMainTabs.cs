@@ -99,7 +99,7 @@ namespace Quest.Tuning.Oracle.Main
         /// aAction is true for a tab the user selected and false when UpdateTabSheetFromLabModules
         /// raises it; PrevModule is Blank in the second case.
         /// </summary>
-        public delegate void TabChangedHandler(LabModules M, bool aAction, LabModules PrevModule);
+        public delegate void TabChangedHandler(LabModules aModule, bool aAction, LabModules PrevModule);
 
         public event TabChangedHandler MainTabChanged;
 
@@ -107,7 +107,7 @@ namespace Quest.Tuning.Oracle.Main
 
         #region OnChangedAction
 
-        public delegate void ActionsHandler(Actions a);
+        public delegate void ActionsHandler(Actions aAction);
 
         public event ActionsHandler ChangedAction;
 
